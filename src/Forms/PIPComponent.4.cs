@@ -1,0 +1,328 @@
+namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
+{
+    using GalvoZa.Clarity.CommandLinePatches;
+    using GalvoZa.Clarity.OrderResults;
+    using GalvoZa.Clarity.PatientResults;
+    using GalvoZa.ClarityCore.Forms;
+    using GalvoZa.Xo.Account;
+    using GalvoZa.Xo.Components.PrenatalProblemList.DataTables;
+    using GalvoZa.Xo.Components.PrenatalProblemList.DataViews;
+    using GalvoZa.Xo.Components.PrenatalProblemList.SnomedCT;
+    using GalvoZa.Xo.Components.PrenatalProblemList.Views;
+    using GalvoZa.Xo.DataTypes;
+    using GalvoZa.Xo.Errors;
+    using GalvoZa.Xo.Forms;
+    using GalvoZa.Xo.Prefs;
+    using GalvoZa.Xo.Session;
+    using GalvoZa.Xo.Version;
+    using Infragistics.Documents.Excel;
+    using Infragistics.Win;
+    using Infragistics.Win.UltraWinEditors;
+    using Infragistics.Win.UltraWinGrid;
+    using Infragistics.Win.UltraWinGrid.ExcelExport;
+    using Infragistics.Win.UltraWinListView;
+    using Infragistics.Win.UltraWinMaskedEdit;
+    using Infragistics.Win.UltraWinTabControl;
+    using Infragistics.Win.UltraWinToolbars;
+    using GalvoZa.BMXNet;
+    using GalvoZa.ClarityControls;
+    using GalvoZa.ClarityCore.DateTimeTools;
+    using GalvoZa.ClarityCore.Enumerations;
+    using GalvoZa.ClarityCore.Runtime;
+    using GalvoZa.ClarityCore.Validation;
+    using GalvoZa.Components;
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Linq;
+    using System.Windows.Forms;
+    using static GalvoZa.ClarityCore.DateTimeTools.Utilities;
+
+    internal partial class PIPComponent : UserControl, RemoteSessionConsumer, LocalConsumer, IDisposable
+    {
+        private static readonly string[] _impreciseDateColumns = new string[] { "ONSET_DT", "DIAGNOSIS_DT", "RESOLVED_DT" };
+    }
+
+    /// <summary>
+    /// Orders cells by their back colour: red, yellow, green, then any other colour.
+    /// </summary>
+    internal class PriorityColorSortComparer : IComparer
+    {
+        public PriorityColorSortComparer() { }
+
+        public int Compare(object x, object y)
+        {
+            // The grid hands in cells for a sorted column. Any other object makes the cast throw.
+            UltraGridCell xCell = (UltraGridCell)x;
+            UltraGridCell yCell = (UltraGridCell)y;
+
+            // The cell has a green, yellow or red backcolor
+            Color xBackColor = xCell.Appearance.BackColor;
+            // ToKnownColor returns 0 when the colour is not a known colour, and that becomes the
+            // string "0" matched below as "no priority colour".
+            KnownColor xKnownColor = xBackColor.ToKnownColor();
+            string xColor = xKnownColor.ToString();
+
+            Color yBackColor = yCell.Appearance.BackColor;
+            KnownColor yKnownColor = yBackColor.ToKnownColor();
+            string yColor = yKnownColor.ToString();
+
+            switch (xColor.ToUpper())
+            {
+                case "RED":
+                    switch (yColor.ToUpper())
+                    {
+                        case "RED":
+                            return 0;
+                        case "YELLOW":
+                        case "GREEN":
+                            return -1;
+                        default:
+                            return -1; ;
+                    }
+                case "YELLOW":
+                    switch (yColor.ToUpper())
+                    {
+                        case "RED":
+                            return 1;
+                        case "YELLOW":
+                            return 0;
+                        case "GREEN":
+                            return -1;
+                        default:
+                            return -1; ;
+                    }
+                case "GREEN":
+                    switch (yColor.ToUpper())
+                    {
+                        case "RED":
+                            return 1;
+                        case "YELLOW":
+                            return 1;
+                        case "GREEN":
+                            return 0;
+                        default:
+                            return -1; ;
+                    }
+                case "0":
+                    switch (yColor.ToUpper())
+                    {
+                        case "RED":
+                            return 1;
+                        case "YELLOW":
+                            return 1;
+                        case "GREEN":
+                            return 1;
+                        default:
+                            return 0;
+                    }
+                default:
+                    return -1;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Orders cells by priority text, ignoring case: High, Medium, Low, then blank.
+    /// </summary>
+    internal class PrioritySortComparer : IComparer
+    {
+        public PrioritySortComparer() { }
+
+        public int Compare(object x, object y)
+        {
+            UltraGridCell xCell = (UltraGridCell)x;
+            UltraGridCell yCell = (UltraGridCell)y;
+
+            // The comparison is on the displayed text, so the values must be exactly these words,
+            // apart from case, to land in their rank.
+            string xValue = xCell.Value.ToString();
+            string yValue = yCell.Value.ToString();
+
+            switch (xValue.ToUpper())
+            {
+                case "HIGH":
+                    switch (yValue.ToUpper())
+                    {
+                        case "HIGH":
+                            return 0;
+                        case "MEDIUM":
+                        case "LOW":
+                        default:
+                            return -1;
+                    }
+
+                case "MEDIUM":
+                    switch (yValue.ToUpper())
+                    {
+                        case "HIGH":
+                            return 1;
+                        case "MEDIUM":
+                            return 0;
+                        case "LOW":
+                        default:
+                            return -1;
+                    }
+
+                case "LOW":
+                    switch (yValue.ToUpper())
+                    {
+                        case "HIGH":
+                            return 1;
+                        case "MEDIUM":
+                            return 1;
+                        case "LOW":
+                            return 0;
+                        default:
+                            return -1;
+                    }
+
+                // An empty value sorts after every named priority and ties with other values that
+                // are not High, Medium or Low.
+                case "":
+                    switch (yValue.ToUpper())
+                    {
+                        case "HIGH":
+                        case "MEDIUM":
+                        case "LOW":
+                            return 1;
+                        default:
+                            return 0;
+                    }
+                default:
+                    return -1;
+            }
+        }
+    }
+
+    internal class ImpreciseDateSortComparer : IComparer
+    {
+        public ImpreciseDateSortComparer() { }
+
+        /// <summary>
+        /// Orders partial-date cells ascending: blank first, then by the date each value stands
+        /// for. A value with two slash parts is a month and year, with no slash a year alone,
+        /// anything else a full date.
+        /// </summary>
+        public int Compare(object x, object y)
+        {
+            UltraGridCell xCell = (UltraGridCell)x;
+            UltraGridCell yCell = (UltraGridCell)y;
+
+            string xValue = xCell.Value.ToString();
+            string yValue = yCell.Value.ToString();
+
+            string xString = "";
+            string yString = "";
+
+            // Both are blank - then equal
+            if (xValue == "" && yValue == "")
+            {
+                return 0;
+            }
+
+            // Y is blank, so X is greater than Y
+            if (xValue != "" && yValue == "")
+            {
+                return 1;
+            }
+
+            // X is blank, so less than Y
+            if (xValue == "" && yValue != "")
+            {
+                return -1;
+            }
+
+            // Create the DateTimes
+            DateTime xDateTime;
+            // DateTime.Parse fills the missing day of a month-and-year value with the 1st, so
+            // "3/2020" becomes 1 March 2020.
+            if (xValue.Contains("/"))
+            {
+                xDateTime = DateTime.Parse(xValue);
+                var xArray = xValue.Split('/');
+                // Only a two-part value is tagged "Month". A three-part full date leaves xString
+                // empty, and the tie-break below reads empty as a full date.
+                if (xArray.Length == 2)
+                    xString = "Month";
+            }
+            else
+            {
+                // A bare year has no slash, so it is prefixed to become 1 January of that year
+                // before parsing.
+                xDateTime = DateTime.Parse("1/1/" + xValue);
+                xString = "Year";
+            }
+
+            DateTime yDateTime;
+            if (yValue.Contains("/"))
+            {
+                yDateTime = DateTime.Parse(yValue);
+                var yArray = yValue.Split('/');
+                if (yArray.Length == 2)
+                    yString = "Month";
+            }
+            else
+            {
+                yDateTime = DateTime.Parse("1/1/" + yValue);
+                yString = "Year";
+
+            }
+
+            if (xDateTime > yDateTime)
+            {
+                return 1;
+            }
+            else if (xDateTime < yDateTime)
+            {
+                return -1;
+            }
+            else
+            {
+                // Reached only when both values land on the same instant, which happens when a
+                // coarser value falls on the first of its period. "2020", "1/2020" and "1/1/2020"
+                // all parse to 1 January 2020 and sort in that order: year, then month, then full
+                // date.
+                if (xString == "Year")
+                {
+                    if (yString != "Year")
+                    {
+                        return -1;
+                    }
+                    else
+                    {
+                        return 0;
+                    }
+                }
+                else if (xString == "Month")
+                {
+                    if (yString == "Year")
+                    {
+                        return 1;
+                    }
+                    if (yString == "Month")
+                    {
+                        return 0;
+                    }
+                    else
+                    {
+                        return -1;
+                    }
+                }
+                else
+                {
+                    if (yString == "")
+                    {
+                        return 0;
+                    }
+                    else
+                    {
+                        return 1;
+                    }
+                }
+            }
+        }
+
+    }
+}
