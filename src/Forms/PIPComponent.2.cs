@@ -115,7 +115,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             }
 
             // The patient's birth date is the other bound, so an onset cannot be set before birth.
-            var dobDate = new ImpreciseDate(VueCentric.Context.Patient.DOB);
+            var dobDate = new ImpreciseDate(MSC.VC.Common.VueCentric.Context.Patient.DOB);
             string dobTitle = "Date of Birth";
 
             var returnDate = _promptForImpreciseDate(dobDate, dobTitle, minDate, minDateTitle, "Set Onset Date", onsetDate);

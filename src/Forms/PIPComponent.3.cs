@@ -442,6 +442,48 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             else
                 return (true);
         }
+
+        //Sets the note button: "Update Note" when the user already has a prenatal note for this
+        //visit, "Create Note" otherwise; enabled as EnabledTIUNote decides.
+        void SetTIUButton()
+        {
+            btnNote.Text = "Create Note";
+            btnNote.Enabled = false;
+            if (ViewOnly || BmxContext == null || !BmxContext.HasVisit)
+                return;
+            int iTIUIEN = GetPrenatalTIUNoteIEN();
+            if (iTIUIEN != 0 && GetCurrentPrenatalTIUNote(iTIUIEN, MSC.VC.Common.VueCentric.Context.Encounter.Handle, MSC.VC.Common.VueCentric.Context.User.Handle) != 0)
+                btnNote.Text = "Update Note";
+            EnabledTIUNote();
+        }
+
+        //TIU SIGN RECORD(.RETVAL,TIUDA,SIGSTR): "0" when signed.
+        bool SignTIURecord(object[] oParameters)
+        {
+            return MSC.VC.Common.VueCentric.RpcClient.CallString("TIU SIGN RECORD", oParameters) == "0";
+        }
+
+        //TIU SET DOCUMENT TEXT(.RETVAL,TIUDA,TEXT,SELECT,NEW,INDNT): the note IEN when saved,
+        //"0^reason" when not. Returns an empty string on success and the reason otherwise.
+        string SetTIUDocumentText(object[] oParameters)
+        {
+            string[] cResult = MSC.VC.Common.VueCentric.RpcClient.CallString("TIU SET DOCUMENT TEXT", oParameters).Split('^');
+            if (cResult[0] != "0" && cResult[0] != string.Empty)
+                return string.Empty;
+            return cResult.Length > 1 ? cResult[1] : "Unable to save the note text.";
+        }
+
+        bool UnlockTIU(int iNoteIEN)
+        {
+            return MSC.VC.Common.VueCentric.RpcClient.CallString("TIU UNLOCK RECORD", new object[] { iNoteIEN }) == "0";
+        }
+
+        //TIU UPDATE RECORD(.RETVAL,TIUDA,PARAMETERS): the note IEN when updated, "0^reason" when not.
+        bool UpdateTIURecord(object[] oParameters)
+        {
+            string cResult = MSC.VC.Common.VueCentric.RpcClient.CallString("TIU UPDATE RECORD", oParameters).Split('^')[0];
+            return cResult != "0" && cResult != string.Empty;
+        }
         
         void OpenPickList()
         {

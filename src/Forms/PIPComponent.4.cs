@@ -1,21 +1,5 @@
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 {
-    using GalvoZa.Clarity.CommandLinePatches;
-    using GalvoZa.Clarity.OrderResults;
-    using GalvoZa.Clarity.PatientResults;
-    using GalvoZa.ClarityCore.Forms;
-    using GalvoZa.Xo.Account;
-    using GalvoZa.Xo.Components.PrenatalProblemList.DataTables;
-    using GalvoZa.Xo.Components.PrenatalProblemList.DataViews;
-    using GalvoZa.Xo.Components.PrenatalProblemList.SnomedCT;
-    using GalvoZa.Xo.Components.PrenatalProblemList.Views;
-    using GalvoZa.Xo.DataTypes;
-    using GalvoZa.Xo.Errors;
-    using GalvoZa.Xo.Forms;
-    using GalvoZa.Xo.Prefs;
-    using GalvoZa.Xo.Session;
-    using GalvoZa.Xo.Version;
-    using Infragistics.Documents.Excel;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
@@ -25,19 +9,12 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.UltraWinToolbars;
     using GalvoZa.BMXNet;
-    using GalvoZa.ClarityControls;
-    using GalvoZa.ClarityCore.DateTimeTools;
-    using GalvoZa.ClarityCore.Enumerations;
-    using GalvoZa.ClarityCore.Runtime;
-    using GalvoZa.ClarityCore.Validation;
-    using GalvoZa.Components;
     using System;
     using System.Collections;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using static GalvoZa.ClarityCore.DateTimeTools.Utilities;
 
     internal partial class PIPComponent : UserControl, RemoteSessionConsumer, LocalConsumer, IDisposable
     {

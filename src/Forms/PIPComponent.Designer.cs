@@ -1,6 +1,4 @@
 using System;
-using Cird = GalvoZa.Clinical.Report.CommonReportData;
-using GalvoZa.Xo.Components.PrenatalProblemList.CHR1002Managers;
 using GalvoZa.BMXNet;
 using System.Windows.Forms;
 using System.Collections.Generic;

@@ -22,9 +22,7 @@ using GalvoZa.BMXNet;
 using GalvoZa.BMXNet.Model;
 using GalvoZa.SNOMEDCTSearch;
 using GalvoZa.Xo.Components.PrenatalProblemList.Extensions;
-using GalvoZa.Xo.Components.PrenatalProblemList.Forms.NEW_PROBLEM_LIST.CLINICAL_CONCEPTS;
-using GalvoZa.Xo.Components.PrenatalProblemList.Util.WinformsHelper;
-using GalvoZa.Xo.Components.PrenatalProblemList.Util.TerminologyHelper;
+using static GalvoZa.Xo.Components.PrenatalProblemList.Util.WinformsHelper;
 
 using MSC.VC.Common;
 using MSC.VC.Common.Model;

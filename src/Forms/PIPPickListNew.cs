@@ -11,6 +11,7 @@ using MSC.VC.Common.Service.Message;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using BEHIPL.ViewModel;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 {

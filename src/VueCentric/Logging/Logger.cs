@@ -1,4 +1,4 @@
-using BEHIPL.Interface.Util;
+using GalvoZa.Xo.Components.PrenatalProblemList.Interface.Util;
 using CIA_CSS;
 using System;
 using System.Diagnostics;
