@@ -46,10 +46,6 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         {
         }
 
-        void ViewDetails()
-        {
-        }
-
         private void btnAdd_Click(object sender, EventArgs e)
         {
         }
