@@ -59,7 +59,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 			this.panel1.Controls.Add(this.btnYes);
 			this.panel1.Controls.Add(this.btnNo);
 			this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panel1.Location = new System.Drawing.Point(0, 0);
 			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(314, 215);
 			// 
 			// lblProblemDescription
 			// 

@@ -105,7 +105,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 			this.panel1.Controls.Add(this.btnSave);
 			this.panel1.Controls.Add(this.btnCancel);
 			this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panel1.Location = new System.Drawing.Point(0, 0);
 			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(520, 356);
 			// 
 			// tbNote
 			// 
