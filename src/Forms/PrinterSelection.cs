@@ -169,8 +169,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         string strCheck = dr["RESULT"].ToString();
                         if (strCheck == "-1")
                         {
-                            MessageService.ErrorMessage("Error while trying to save default printer.",
-                                "Printer Selection - Can't set default printer");
+                            MessageService.ErrorMessage("Error while trying to print problem detail.",
+                                "Printer Selection - Can't print");
                         }
                     }
                 }
