@@ -25,6 +25,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 
         public static HostWindow Open(string duz = "101", string patient = "1001", string visit = "5001")
         {
+            // Answers an earlier test left for a dialog that never opened answer nothing here.
+            Pending.ForEach(t => t.Dispose());
+            Pending.Clear();
             Messages.Clear();
             Answer = DialogResult.Yes;
             MessageService.Answer = (kind, text, caption) =>
@@ -72,16 +75,20 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
         static void Invoke(Control control, string method, EventArgs e) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e is MouseEventArgs ? typeof(MouseEventArgs) : typeof(EventArgs) }, null).Invoke(control, new object[] { e });
 
+        static readonly List<System.Windows.Forms.Timer> Pending = new List<System.Windows.Forms.Timer>();
+
         /// <summary>Runs the action on the next open form of type T (a modal dialog), from a timer that ticks while it is shown.</summary>
         public static void OnDialog<T>(Action<T> action) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Pending.Add(timer);
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
                 timer.Dispose();
+                Pending.Remove(timer);
                 action(form);
             };
             timer.Start();

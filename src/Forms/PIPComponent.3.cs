@@ -198,7 +198,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                         // ("G") and care plan ("C") notes are registered whatever
                                         // their visit.
                                         bool blnCreateNew;
-                                        if (BmxContext.Visit != null && BmxContext.Visit.Ien.ToString() == EPVisit)
+                                        if (BmxContext.Visit != null && BmxContext.Visit.Ien?.ToString() == EPVisit)
                                             blnCreateNew = !(ESig.Exist(ICAA, dr["PRBIEN"].ToString() + "|" + Csum));
                                         else
                                             blnCreateNew = false;
@@ -209,7 +209,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                         break;
                                     case "O":
                                         bool blnCreateNewOB;
-                                        if (BmxContext.Visit != null && BmxContext.Visit.Ien.ToString() == EPVisit)
+                                        if (BmxContext.Visit != null && BmxContext.Visit.Ien?.ToString() == EPVisit)
                                             blnCreateNewOB = !(ESig.Exist(OB, dr["PRBIEN"].ToString() + "|" + Csum));
                                         else
                                             blnCreateNewOB = false;

@@ -6,7 +6,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 {
 	/// <summary>
 	/// Asks which status a picked problem takes when the pick list's default status and the
-	/// problem's own status differ. Yes keeps the problem's status, No the pick list's.
+	/// concept's own status differ. Yes keeps the concept's status, No the pick list's.
 	/// </summary>
 	internal class PIPDefaultStatus : System.Windows.Forms.Form
 	{
@@ -18,12 +18,12 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
 		private System.ComponentModel.IContainer components = null;
 
-		public PIPDefaultStatus(string term, string pickListStatus, string problemStatus)
+		public PIPDefaultStatus(string term, string pickListStatus, string conceptStatus)
 		{
 			InitializeComponent();
 			this.lblProblemDescription.Text = term;
-			this.lblQuestion.Text = "The pick list's default status is " + pickListStatus + ", but the problem's status is " + problemStatus + ".\n\n"
-				+ "Keep the problem's status (" + problemStatus + ")?\nNo uses the pick list's status (" + pickListStatus + ").";
+			this.lblQuestion.Text = "The pick list's default status is " + pickListStatus + ", but the concept's status is " + conceptStatus + ".\n\n"
+				+ "Keep the concept's status (" + conceptStatus + ")?\nNo uses the pick list's status (" + pickListStatus + ").";
 		}
 
 		#region Dispose

@@ -45,6 +45,15 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
 		public int NoteIEN { get; set; }
 
+		/// <summary>
+		/// Shows the text without letting it change, for a note that is only signed.
+		/// </summary>
+		public bool ReadOnly
+		{
+			get { return this.tbNote.ReadOnly; }
+			set { this.tbNote.ReadOnly = value; }
+		}
+
 		public string NoteText
 		{
 			get { return this.tbNote.Text; }

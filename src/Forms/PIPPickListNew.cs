@@ -349,8 +349,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         private void UpdatePickingList()
         {
             // Rebinding replaces every row and drops all checks, so the tracking lists have to be
-            // emptied with them.
+            // emptied with them, and the save buttons follow.
             ClearTrackingProblems();
+            UpdateButtonsStatus();
             if (Context.HasPatient)
             {
                 DataTable dt_PentabPIP;

@@ -56,8 +56,8 @@ namespace Stubs.Server
         }
 
         /// <summary>Pieces: visit, concept, laterality, pick list. One row: the patient's problem of
-        /// that concept and laterality (PRBIEN and PIPIEN 0 when there is none); no rows for an
-        /// unknown visit.</summary>
+        /// that concept and laterality (PRBIEN and PIPIEN 0 when there is none, with the concept's own
+        /// status); no rows for an unknown visit.</summary>
         [Command("BJPN CHECK PICKLIST PROBLEM")]
         DataTable CheckPickListProblem(Call c)
         {
@@ -67,7 +67,7 @@ namespace Stubs.Server
             var p = Problems.FirstOrDefault(x => !x.Deleted && x.PatientIen == v.PatientIen && x.ConceptId == c.Piece(2) && x.Laterality == Lat(c.Piece(3)));
             if (p != null) MatchRow(t, p);
             else Row(t, 0, 0, c.Piece(2), Concept(c.Piece(2)).DescId, Concept(c.Piece(2)).Term, "", Lat(c.Piece(3)), ExternalLat(c.Piece(3)),
-                     Lat(c.Piece(3)) == "" ? "N" : "Y", "", "", "", "");
+                     Lat(c.Piece(3)) == "" ? "N" : "Y", Concept(c.Piece(2)).Status, "", "", "");
             return t;
         }
 

@@ -127,7 +127,7 @@ namespace Stubs.Server
             "PIPIEN:int", "PRBIEN:int", "PRIORITY", "PIP_STATUS", "SCOPE", "SNOMED_TERM", "PROVIDER_TEXT", "PROVIDER_NARRATIVE",
             "CURRENT_NOTE", "DEFINITIVE_EDD", "LM_DT", "LM_BY", "ICD", "HOVER_ICD", "POV", "POV_DISP", "POV_IEN", "PRIMARY",
             "INPATIENT_POV", "PATIENT_TYPE", "LOCATION", "HIDE_PRV", "PRV", "HIDE_PKIEN", "IPL_STS", "DEF_STS", "LAST_GOAL",
-            "LAST_CARE_PLAN", "LAST_VISIT_INSTRUCTION", "LAST_OB", "LAST_CARE", "ONSET_DT", "DIAGNOSIS_DT", "RESOLVED_DT",
+            "LAST_CARE_PLAN", "LAST_VISIT_INSTRUCTION", "LAST_OB", "ONSET_DT", "DIAGNOSIS_DT", "RESOLVED_DT",
             "SOURCE_OF_DIAGDT", "RECORDED_DT"
         };
 
@@ -176,7 +176,6 @@ namespace Stubs.Server
                 r["LAST_CARE_PLAN"] = Last("C");
                 r["LAST_VISIT_INSTRUCTION"] = Last("I");
                 r["LAST_OB"] = Last("O");
-                r["LAST_CARE"] = Last("T");
                 r["ONSET_DT"] = p.Onset;
                 r["DIAGNOSIS_DT"] = p.Diagnosed;
                 r["RESOLVED_DT"] = p.Resolved;

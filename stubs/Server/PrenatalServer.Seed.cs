@@ -47,8 +47,9 @@ namespace Stubs.Server
                     case "param": Params[F(1)] = F(2); break;
                     case "icd": IcdCodes[F(1)] = F(2); break;
                     case "concept":
-                        Concepts[F(1)] = new ConceptRecord { Id = F(1), DescId = F(2), Term = F(3), Icd = L(4), Parents = L(5), Subsets = L(6), Lateral = Y(7) };
+                        Concepts[F(1)] = new ConceptRecord { Id = F(1), DescId = F(2), Term = F(3), Icd = L(4), Parents = L(5), Subsets = L(6), Lateral = Y(7), Prompts = L(8), Status = F(9) };
                         break;
+                    case "option": ProblemOptions.Add(new KeyValuePair<string, string>(F(1), F(2))); break;
                     case "subset": Subsets.Add(new SubsetRecord { Name = F(1), Display = F(2) }); break;
                     case "picklist": PickLists.Add(new PickListRecord { Ien = F(1), Name = F(2), SetPov = Y(3) }); break;
                     case "pickitem":
@@ -156,6 +157,10 @@ namespace Stubs.Server
         public string Id, DescId, Term;
         public List<string> Icd = new List<string>(), Parents = new List<string>(), Subsets = new List<string>();
         public bool Lateral;
+        /// <summary>The qualifiers the problem dialog asks for, e.g. ASTHMA, EPISODICITY.</summary>
+        public List<string> Prompts = new List<string>();
+        /// <summary>The concept's own IPL status, which a pick list's default status may differ from; "" when none.</summary>
+        public string Status = "";
     }
 
     public class SubsetRecord { public string Name, Display; }
@@ -176,7 +181,7 @@ namespace Stubs.Server
     }
 
     /// <summary>An entry of the patient's problem list (IPL).</summary>
-    public class ProblemRecord
+    public partial class ProblemRecord
     {
         public int Ien;
         public string PatientIen, ConceptId;
@@ -209,7 +214,7 @@ namespace Stubs.Server
         public bool Signed, Inactive, Deleted;
     }
 
-    public class PovRecord
+    public partial class PovRecord
     {
         public int Ien, ProblemIen;
         public string VisitIen;

@@ -434,9 +434,15 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn this[int index] => List[index].Column;
         public bool Exists(string key) => List.Any(s => UltraGridLayout.Same(s.Column.Key, key));
 
-        public int Add(string key, bool descending) => Add(band.Columns[key], descending, false);
+        public int Add(string key, bool descending) => Add(band.Columns[key], descending);
         public int Add(string key, bool descending, bool groupBy) => Add(band.Columns[key], descending, groupBy);
-        public int Add(UltraGridColumn column, bool descending) => Add(column, descending, false);
+
+        /// <summary>Adds a sort column behind the others; one already sorted moves there.</summary>
+        public int Add(UltraGridColumn column, bool descending)
+        {
+            List.RemoveAll(s => s.Column == column && !s.GroupBy);
+            return Add(column, descending, false);
+        }
 
         /// <summary>Adds (or updates) a sort column; group-by columns stay ahead of the others.</summary>
         public int Add(UltraGridColumn column, bool descending, bool groupBy)
