@@ -43,9 +43,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             {
                 string[] parts = type.Split('|');
                 detail.AppendLine().AppendLine(parts[1] + ":");
-                foreach (string note in notes.Split((char)28))
+                foreach (string note in notes.Split(Constants.FileSeparatorChar))
                 {
-                    string[] fields = note.Split((char)29);
+                    string[] fields = note.Split(Constants.GroupSeparatorChar);
                     if (fields[0] == parts[0])
                         detail.AppendLine("  " + fields[5] + "  " + fields[6] + "  " + fields[7] + (fields[9].ToUpper() == "U" ? "  (unsigned)" : ""));
                 }
