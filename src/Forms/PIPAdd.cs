@@ -672,7 +672,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 // "Unspecified" is sent as an empty laterality, as the pick list sends it.
                 strLaterality == "272741003|" ? string.Empty : strLaterality,
                 PickListIEN, IPLStatusButtons.Where(kv => kv.Key.Checked).Select(kv => kv.Value.DisplayText()).First(),
-                uneIPLPriority.Value.ToString(), tbProviderTextData.Text,
+                uneIPLPriority.Value.ToString(),
+                // Carets in free text are replaced with spaces so they cannot split the request.
+                tbProviderTextData.Text.Replace("^", " "),
                 idtbOnset.Value.ToString(), idtbDiagnosed.Value.ToString(), idtbResolved.Value.ToString(),
                 cboDiagnosisSource.Text, cbSeverity.Text, ClinicalCourseID, cbEpisodicities.Text,
                 CheckedText(radAbnormalFindingNA, radAbnormalFindingWith, radAbnormalFindingWithout),
@@ -798,11 +800,11 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     if (notes.ShowDialog(this) != DialogResult.OK)
                         return;
                     if (action == "Add")
-                        strCommand = "BJPN ADD PIP NOTE^" + VisitIEN + "^" + PIPIEN + "^" + NoteGrids[NotesGrid][0] + "^" + notes.NoteText + "^" + notes.EncryptedPassword;
+                        strCommand = "BJPN ADD PIP NOTE^" + VisitIEN + "^" + PIPIEN + "^" + NoteGrids[NotesGrid][0] + "^" + notes.NoteText.Replace("^", " ") + "^" + notes.EncryptedPassword;
                     else if (action == "Sign")
                         strCommand = "BJPN SIGN PIP NOTE^" + strNoteIEN + "^" + notes.EncryptedPassword;
                     else
-                        strCommand = "BJPN EDIT PIP NOTE^" + VisitIEN + "^" + strNoteIEN + "^" + notes.NoteText + "^" + notes.EncryptedPassword;
+                        strCommand = "BJPN EDIT PIP NOTE^" + VisitIEN + "^" + strNoteIEN + "^" + notes.NoteText.Replace("^", " ") + "^" + notes.EncryptedPassword;
                 }
             }
             DataTable dt = RemoteSession.TableFromCommand(strCommand, "BJPNRPC");
