@@ -162,7 +162,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
         }
 
         [Fact]
-        public void AnOnsetDateBeforeBirthOrAfterTheDiagnosisIsRefused()
+        public void AnOnsetDateBeforeBirthOrAfterTheDiagnosisOrAFutureDiagnosisDateIsRefused()
         {
             using (var host = Ui.Open())
             {
@@ -179,6 +179,13 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 
                 Assert.Equal(new[] { "Warning: Cannot be before Date of Birth (04/12/1994)", "Warning: Cannot be after Date of Diagnosis (" + diagnosis + ")" }, Ui.Messages);
                 Assert.Equal(onset, host.Server.FindProblem("101").Onset);
+
+                // The server refuses a future date, and the message names the date being changed.
+                Ui.Messages.Clear();
+                Ui.OnDialog<SelectImpreciseDate>(dialog => Answer(dialog, DateTime.Today.AddDays(30).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)));
+                Assert.True(Menu(host, "Change Date of Diagnosis"));
+                Assert.StartsWith("Error: Unable to change date of diagnosis at this time.", Assert.Single(Ui.Messages));
+                Assert.Equal(diagnosis, host.Server.FindProblem("101").Diagnosed);
             }
         }
 

@@ -25,6 +25,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
                     notes.DialogResult = DialogResult.Cancel;
                     return;
                 }
+                Ui.Get<TextBox>(notes, "tbNote").AppendText("Fundal height 24 cm" + System.Environment.NewLine);
                 Ui.Get<TextBox>(notes, "tbSignature").Text = signatureCode;
                 Ui.Get<Button>(notes, "btnSave").PerformClick();
             });
@@ -45,6 +46,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
                 Assert.Equal("COMPLETED", first.Status);
                 Assert.Null(first.LockedBy);
                 Assert.Contains(first.Text, l => l.Contains("PIPTEST,ALICE"));
+                Assert.Contains("Fundal height 24 cm", first.Text);
                 Assert.Equal("Update Note", NoteButton(host).Text);
 
                 WriteNote(host, "ANNA123");

@@ -781,7 +781,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 {
                     //10.
                     //TIU SET DOCUMENT TEXT(.RETVAL,TIUDA,TEXT,SELECT,NEW,INDNT)
-                    object[] boilctext = BuildDocumentText(alTextLines);
+                    object[] boilctext = BuildDocumentText(new ArrayList(PN.NoteText.Replace("\r\n", "\n").Split('\n')));
                     object[] settext = new object[] { iTIUNoteIEN, boilctext };
                     cReturnValue = SetTIUDocumentText(settext);
 

@@ -317,9 +317,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     if (result == "-1")
                     {
                         var errorMsg = dr["ERROR_MESSAGE"].ToString();
-                        // This message mentions the onset date even when the diagnosis or resolved
-                        // date is the one being changed.
-                        MessageService.ErrorMessage("Unable to change onset date at this time.\n\nError reported as:\n\n" + errorMsg, "Prenatal PIP - Change Onset Date");
+                        var dateName = fieldName == "DATE OF ONSET" ? "Onset Date" : fieldName == "DATE OF DIAGNOSIS" ? "Date of Diagnosis" : "Date Resolved";
+                        MessageService.ErrorMessage("Unable to change " + dateName.ToLower() + " at this time.\n\nError reported as:\n\n" + errorMsg, "Prenatal PIP - Change " + dateName);
                         return;
                     }
                 }
