@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using GalvoZa.Xo.Components.PrenatalProblemList.Example;
@@ -155,6 +157,28 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
                 Assert.Contains("Placenta previa", host.Grid().Column("PROVIDER_NARRATIVE"));
                 Assert.Contains("Asthma | mild intermittent", host.Grid().Column("PROVIDER_NARRATIVE"));
                 Assert.Empty(Ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void APickListRenamedOnTheServerIsShownByItsNewNameWhenTheDialogIsShownAgain()
+        {
+            using (var host = Ui.Open())
+            {
+                string[] lists = null;
+                int rows = -1;
+                PickList(host, d =>
+                {
+                    var box = Ui.Get<ListBox>(d, "lbPickLists");
+                    box.SelectedIndex = 1;
+                    host.Server.PickLists[1].Name = "Prenatal - Risks";
+                    typeof(Control).GetMethod("OnVisibleChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { EventArgs.Empty });
+                    lists = box.Items.Cast<System.Data.DataRowView>().Select(r => r["PICK_LISTS"].ToString()).ToArray();
+                    rows = Rows(d).Count;
+                });
+
+                Assert.Equal(new[] { "Prenatal - Common", "Prenatal - Risks" }, lists);
+                Assert.Equal(8, rows);
             }
         }
 
@@ -320,16 +344,21 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
             using (var host = Ui.Open())
             {
                 // The visit's lock period ends while the pick list is open: the server refuses the new
-                // problem, and the POV screen can't take the one already on the PIP.
+                // problem and the patient's asthma, each refusal is shown, and the POV screen can't
+                // take the one already on the PIP.
                 PickList(host, d =>
                 {
+                    Ui.Get<CheckBox>(d, "cbShowAll").Checked = true;
                     Check(d, "Urinary tract infection in pregnancy");
+                    Check(d, "Asthma");
                     Check(d, "Nausea and vomiting of pregnancy");
                     host.Server.FindVisit("5001").Date = DateTime.Today.AddDays(-31);
                     Ui.Get<Button>(d, "btnSavePOV").PerformClick();
                 });
                 Assert.DoesNotContain(host.Server.Problems, p => p.ConceptId == "910000117" && p.PatientIen == "1001");
-                Assert.Equal(new[] { "Error: Unable to load POV form at this time.\nPlease report loading error.\n\nVisit 5001 is locked." }, Ui.Messages);
+                Assert.DoesNotContain(host.Server.VisiblePips("1001"), x => x.ProblemIen == 106);
+                var refused = "Error: Unable to add SNOMED to PIP.\n\n Error message: Visit 5001 of " + DateTime.Today.AddDays(-31).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + " is locked.";
+                Assert.Equal(new[] { refused, refused, "Error: Unable to load POV form at this time.\nPlease report loading error.\n\nVisit 5001 is locked." }, Ui.Messages);
                 Assert.DoesNotContain(host.Server.Povs, p => p.ProblemIen == 107);
             }
 

@@ -109,6 +109,17 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
         }
 
         [Fact]
+        public void AChangeOfARowsNotesReachesWhatListensToItsNotesProperty()
+        {
+            // A binding listens through the property's descriptor, as this does.
+            var data = new PIPGridRowExpandedData(201, "first", "C");
+            var changes = 0;
+            System.ComponentModel.TypeDescriptor.GetProperties(data)["NOTES"].AddValueChanged(data, (s, e) => changes++);
+            data.NOTES = "second";
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
         public void NotesForAllPregnanciesAddTheFormerPregnancysNotesToAnExpandedRow()
         {
             using (var host = Ui.Open())

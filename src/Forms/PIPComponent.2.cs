@@ -59,7 +59,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 }
             // When the active row is an expanded child row, the status change also goes to its
             // parent problem, which the child row itself does not identify.
-            if (ugdPIP.ActiveRow.ParentRow != null)
+            if (ugdPIP.ActiveRow?.ParentRow != null)
                 {
                 var ParentActiveRow = ugdPIP.ActiveRow.ParentRow;
 
@@ -91,6 +91,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         private void ChangeOnsetDate()
         {
             if (!_ensureVisit()) return;
+            if (_getSelectedRow() == null) return;
 
             var (onsetDate, diagnosisDate, resolvedDate) = _getOnsetDiagnosisResolvedForCurrentRow();
 
@@ -387,7 +388,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             }
             // The parent of an expanded active row is handled after the selected rows and goes
             // through the same checks and prompts.
-            if (ugdPIP.ActiveRow.ParentRow != null)   // Is this an expanded row?
+            if (ugdPIP.ActiveRow?.ParentRow != null)   // Is this an expanded row?
             {
                 var ParentActiveRow = ugdPIP.ActiveRow.ParentRow;
                 // Check to see if we can delete this problem and if we can delete from the IPL.
@@ -529,7 +530,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             // A warning appears only when nothing is selected and the active row is not an
             // expanded child. If several rows are selected while an expanded child row is active,
             // the child's parent is edited.
-            if (ugdPIP.Selected.Rows.Count == 0 && ugdPIP.ActiveRow.ParentRow == null)
+            if (ugdPIP.Selected.Rows.Count == 0 && ugdPIP.ActiveRow?.ParentRow == null)
             {
                 MessageService.WarnMessage("Editing requires at least 1 problem to be selected.", "Prenatal PIP - Edit");
             }
@@ -554,7 +555,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 else
                     return;
             }
-            else if (ugdPIP.ActiveRow.ParentRow != null)
+            else if (ugdPIP.ActiveRow?.ParentRow != null)
             {
                 var ParentActiveRow = ugdPIP.ActiveRow.ParentRow;
                 int pipIen = (int)ParentActiveRow.Cells["PIPIEN"].Value;

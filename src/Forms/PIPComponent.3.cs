@@ -872,18 +872,15 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 				ultraPrintPreviewDialog1.Document = ultraGridPrintDocument1;
 				ultraPrintPreviewDialog1.ShowDialog(this);
 
-                // The handler is removed only when printing succeeds. If an exception is thrown it
-                // stays attached and will run on later row initializations.
-                printGrid.InitializeRow -= new InitializeRowEventHandler(Grid_InitializeRow);
-
             }
             catch (Exception ex)
             {
                 MessageService.ErrorMessage("A problem was encountered while attempting to print the data grid", ex, "Prenatal PIP - Error printing grid");
             }
 
-            // This runs after the catch as well, so PRIORITY_COLOR is shown again on screen even
-            // when printing failed.
+            // This runs after the catch as well, so the handler is removed and PRIORITY_COLOR is
+            // shown again on screen even when printing failed.
+            printGrid.InitializeRow -= new InitializeRowEventHandler(Grid_InitializeRow);
             printGrid.Rows.Band.Columns["PRIORITY_COLOR"].Hidden = false;
         }
         #endregion

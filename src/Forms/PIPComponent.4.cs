@@ -95,7 +95,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             return 0;
                     }
                 default:
-                    return -1;
+                    goto case "0";
             }
         }
     }
@@ -168,7 +168,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             return 0;
                     }
                 default:
-                    return -1;
+                    goto case "";
             }
         }
     }

@@ -163,6 +163,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
         private void btnNote_MouseHover(object sender, EventArgs e)
         {
+            ttpPIP?.Dispose();
             ttpPIP = new System.Windows.Forms.ToolTip();
             ttpPIP.SetToolTip(this.btnNote, "Prenatal Care Follow Up Note");
         }
@@ -176,6 +177,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
         private void lblPIP_MouseHover(object sender, EventArgs e)
         {
+            ttpPIP?.Dispose();
             ttpPIP = new System.Windows.Forms.ToolTip();
             ttpPIP.SetToolTip(this.lblPIP, AppVersion());
         }

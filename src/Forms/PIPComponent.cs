@@ -229,7 +229,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             var currentRow = selectedPIP.Rows.Count == 1
                 ? selectedPIP.Rows[0]
-                : (ugdPIP.ActiveRow.ParentRow != null ? ugdPIP.ActiveRow.ParentRow : null);
+                : (ugdPIP.ActiveRow?.ParentRow != null ? ugdPIP.ActiveRow.ParentRow : null);
 
             if (currentRow == null) return null;
 
@@ -247,7 +247,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             var currentRow = selectedPIP.Rows.Count == 1
                 ? selectedPIP.Rows[0]
-                : (ugdPIP.ActiveRow.ParentRow != null ? ugdPIP.ActiveRow.ParentRow : null);
+                : (ugdPIP.ActiveRow?.ParentRow != null ? ugdPIP.ActiveRow.ParentRow : null);
 
             if (currentRow == null) return null;
             return currentRow;
@@ -257,7 +257,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             ImpreciseDate maxDate = null, string maxDateName = null, string title = "Select Date",
             ImpreciseDate currentValue = null)
         {
-            var select = new SelectImpreciseDate();
+            using var select = new SelectImpreciseDate();
             if (!string.IsNullOrWhiteSpace(title)) select.Text = title;
 
             if (minDate != null)
@@ -334,6 +334,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         private void _changeDateOfDiagnosis()
         {
             if (!_ensureVisit()) return;
+            if (_getSelectedRow() == null) return;
             var (currentOnset, currentDiagnosis, currentResolved) = _getOnsetDiagnosisResolvedForCurrentRow();
 
             var min = currentOnset;
@@ -396,7 +397,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 }
             }
 
-            var from = new PIPAdd(this, RemoteSession, LocalSession , true) {StartPosition = FormStartPosition.CenterParent};
+            using var from = new PIPAdd(this, RemoteSession, LocalSession , true) {StartPosition = FormStartPosition.CenterParent};
 
             // On OK the list reloads only in desktop mode. A cancelled dialog can still ask for a
             // reload through ForceRefresh, for example after partial changes.
@@ -429,17 +430,16 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         }
 
         /// <summary>
-        /// If "Edit Problem" is disabled, the method returns before the try block, so the three
-        /// date tools keep whatever state they had. Every return inside the try still runs the
-        /// finally and disables them.
+        /// If "Edit Problem" is disabled, the three date tools are disabled too. Every return
+        /// inside the try runs the finally and disables them.
         /// </summary>
         private void ChangeDateContextOptionsActive()
         {
             var enableMenu = false;
             var skipMod = !utbmProblemList.Tools["Edit Problem"].SharedProps.Enabled;
-            if (skipMod) return;
             try
             {
+                if (skipMod) return;
                 var skipAll = ViewOnly || blnLockedVisit || !BmxContext.HasVisit || ugdPIP.Rows.Count == 0;
                 if (skipAll) return;
 

@@ -123,10 +123,10 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 		#region Events
 		private void radOther_CheckedChanged(object sender, EventArgs e)
 		{
-			// Choosing Other disables OK until reason text is typed.
+			// Choosing Other enables OK only when there is reason text.
 			if (radOther.Checked)
 			{
-				btnSave.Enabled = false;
+				btnSave.Enabled = tbOther.TextLength > 0;
 				lblOtherLength.Visible=true;
 				tbOther.Visible = true;
 				// Remaining = MaxLength - TextLength, e.g. 160 - 40 = 120.

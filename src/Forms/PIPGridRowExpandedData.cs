@@ -58,9 +58,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 strData = value;
                 if (propertyChangedDelegate != null)
                 {
-                    // Bound controls are told the name "Data", so a binding has to listen for that
-                    // name to see note changes.
-                    propertyChangedDelegate(this, new PropertyChangedEventArgs("Data"));
+                    propertyChangedDelegate(this, new PropertyChangedEventArgs("NOTES"));
                 }
             }
         }        

@@ -688,7 +688,10 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             {
                 if (lbPickLists.Items.Count > 0)
                 {
-                    lbPickLists.SetSelected(lbPickLists.FindStringExact(strTempPrevSel), true);
+                    // A list renamed or removed since leaves the selection the binding made.
+                    int iPrevSel = lbPickLists.FindStringExact(strTempPrevSel);
+                    if (iPrevSel >= 0)
+                        lbPickLists.SetSelected(iPrevSel, true);
                 }
                 lbPickLists.Update();
             }
@@ -1044,7 +1047,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             sCmd = sCmd + "^" + dr["PIPIEN"].ToString();
                         }
                         // All three POV paths above end in the same command. Only a single result
-                        // row counts as an answer. RESULT "-1" is logged and treated as a failure.
+                        // row counts as an answer. RESULT "-1" is shown and treated as a failure.
                         DataTable dt = RemoteSession.TableFromCommand(sCmd, "BJPNRPC");
                         if (dt.Rows.Count == 1)
                         {
@@ -1053,7 +1056,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             string strErrorMsg = r["ERROR_MESSAGE"].ToString();
                             if (strResult == "-1")
                             {
-                                LogService.Error("Unable to add SNOMED to PIP.\n\n Error message: " + strErrorMsg, "PIPPL - Add to PIP");
+                                MessageService.ErrorMessage("Unable to add SNOMED to PIP.\n\n Error message: " + strErrorMsg, "PIPPL - Add to PIP");
                                 return false;
                             }
                             else
@@ -1265,7 +1268,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             string strErrorMsg = r["ERROR_MESSAGE"].ToString();
                             if (strResult == "-1")
                             {
-                                LogService.Error("Unable to add SNOMED to PIP.\n\n Error message: " + strErrorMsg, "PIPPL - Add to PIP");
+                                MessageService.ErrorMessage("Unable to add SNOMED to PIP.\n\n Error message: " + strErrorMsg, "PIPPL - Add to PIP");
                                 return false;
                             }
                             else

@@ -24,7 +24,7 @@ namespace CIA_CSS
         string CallRPCStr(string rpc, object[] args);
         /// <summary>The reply lines as comma text (see Utility.CommaTextToList).</summary>
         string CallRPCList(string rpc, object[] args);
-        /// <summary>Answers through sink later (on the UI thread when there is one), or before returning when immediate.</summary>
+        /// <summary>Answers through sink later (on the UI thread when there is one), or before returning when immediate: a string RPC's reply as it is, a list RPC's as comma text.</summary>
         int CallRPCAsync(string rpc, object[] args, ICSS_SessionEvents sink, bool immediate);
         void CallRPCAbort(int handle);
         bool TraceMode { get; set; }
@@ -90,7 +90,7 @@ namespace MSC.VC.Common
             void Answer()
             {
                 string data = null, error = null;
-                try { data = CallRPCList(rpc, args); }
+                try { data = _local.Server.ReturnsList(rpc) ? CallRPCList(rpc, args) : CallRPCStr(rpc, args); }
                 catch (Exception ex) { error = ex.Message; }
                 lock (_pending)
                     if (!_pending.Remove(handle)) return; // aborted

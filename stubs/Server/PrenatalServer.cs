@@ -124,6 +124,9 @@ namespace Stubs.Server
             return (IList<string>)Dispatch(c, rpc, typeof(IList<string>));
         }
 
+        /// <summary>True for a host RPC that returns a list of lines, false for one that returns a string.</summary>
+        public bool ReturnsList(string rpc) => handlers.TryGetValue(rpc, out var m) && m.ReturnType == typeof(IList<string>);
+
         Call NewCall(string duz, string name, string context)
         {
             var user = FindUser(duz) ?? throw new ServerException("Unknown user DUZ " + duz + ".");

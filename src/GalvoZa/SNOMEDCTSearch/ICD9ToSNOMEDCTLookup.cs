@@ -366,7 +366,8 @@ namespace GalvoZa.SNOMEDCTSearch
             this.ubtnSelect.Enabled = false;
 
             // Build the lookup command with the search text and the search date
-            string strSQL = "BSTS ICD9 TO SNOMED^" + txtSearch.Text + "|";
+            // A "|" would start the next piece, so it becomes a space.
+            string strSQL = "BSTS ICD9 TO SNOMED^" + txtSearch.Text.Replace("|", " ") + "|";
 
             // The command reads "BSTS ICD9 TO SNOMED^<text>||<date>", with an empty middle piece.
             // The date uses the current culture's short date format.

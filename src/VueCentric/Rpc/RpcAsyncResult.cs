@@ -45,12 +45,15 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.VueCentric.Rpc
             if (Callback != null) Callback(this);
         }
         /// <summary>
-        /// Records the error only: IsCompleted stays false and the wait handle is not set here.
+        /// Records the error, then completes as RPCCallback does, with no Data.
         /// </summary>
         public void RPCCallbackError(int handle, int errorCode, string errorText)
         {
             ErrorCode = errorCode;
             ErrorText = errorText;
+            IsCompleted = true;
+            _manualReset.Set();
+            if (Callback != null) Callback(this);
         }
 
         public TResult Data { get; private set; }

@@ -125,10 +125,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.VueCentric.Rpc
 
         void ICSS_SessionEvents.RPCCallback(int handle, string data)
         {
-            // Every reply is parsed as a list, and string callbacks receive only its first
-            // element.
-            var returned = GetList(data);
-
+            // String callbacks receive the reply as it is, as BeginCallString passes it; list
+            // callbacks receive it split by GetList.
             // Handles found in neither dictionary, such as cancelled calls, are ignored.
             if (_stringCallbacks.ContainsKey(handle))
             {
@@ -137,21 +135,33 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.VueCentric.Rpc
                 // The entry is removed before the callback runs, so each handle fires at most
                 // once, even if the callback throws.
                 _stringCallbacks.Remove(handle);
-                callback(returned[0]);
+                callback(data);
             }
             else if (_listCallbacks.ContainsKey(handle))
             {
                 var callback = _listCallbacks[handle];
 
                 _listCallbacks.Remove(handle);
-                callback(handle, returned);                
+                callback(handle, GetList(data));
             }
         }
 
         void ICSS_SessionEvents.RPCCallbackError(int handle, int errorCode, string errorText)
         {
-            // Only the server text is carried into the exception, not errorCode.
-            throw new Exception(errorText);
+            // The pending callback is removed and runs with no reply (null), so the caller learns
+            // that the call failed and stops waiting.
+            if (_stringCallbacks.ContainsKey(handle))
+            {
+                var callback = _stringCallbacks[handle];
+                _stringCallbacks.Remove(handle);
+                callback(null);
+            }
+            else if (_listCallbacks.ContainsKey(handle))
+            {
+                var callback = _listCallbacks[handle];
+                _listCallbacks.Remove(handle);
+                callback(handle, null);
+            }
         }
 
         #endregion
