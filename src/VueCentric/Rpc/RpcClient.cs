@@ -142,26 +142,15 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.VueCentric.Rpc
                 var callback = _listCallbacks[handle];
 
                 _listCallbacks.Remove(handle);
-                callback(handle, GetList(data));
+                callback(handle, data == null ? null : GetList(data));
             }
         }
 
         void ICSS_SessionEvents.RPCCallbackError(int handle, int errorCode, string errorText)
         {
-            // The pending callback is removed and runs with no reply (null), so the caller learns
-            // that the call failed and stops waiting.
-            if (_stringCallbacks.ContainsKey(handle))
-            {
-                var callback = _stringCallbacks[handle];
-                _stringCallbacks.Remove(handle);
-                callback(null);
-            }
-            else if (_listCallbacks.ContainsKey(handle))
-            {
-                var callback = _listCallbacks[handle];
-                _listCallbacks.Remove(handle);
-                callback(handle, null);
-            }
+            // The pending callback is removed and runs as in RPCCallback, with no reply (null), so
+            // the caller learns that the call failed and stops waiting.
+            ((ICSS_SessionEvents)this).RPCCallback(handle, null);
         }
 
         #endregion
