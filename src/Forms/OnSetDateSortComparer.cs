@@ -14,82 +14,82 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         /// </summary>
         public int Compare(object x, object y)
         {
-            UltraGridCell ugc = (UltraGridCell)x;
-            UltraGridCell ugc2 = (UltraGridCell)y;
+            UltraGridCell xCell = (UltraGridCell)x;
+            UltraGridCell yCell = (UltraGridCell)y;
 
-            string n = ugc.Value.ToString();
-            string n2 = ugc2.Value.ToString();
+            string xValue = xCell.Value.ToString();
+            string yValue = yCell.Value.ToString();
 
-            string prec = string.Empty;
-            string prec2 = string.Empty;
+            string xPrecision = string.Empty;
+            string yPrecision = string.Empty;
 
             // Two empty values are equal; an empty value sorts before any date.
-            if ((n == "") && (n2 == ""))
+            if ((xValue == "") && (yValue == ""))
             {
                 return 0;
             }
-            if ((n != "") && (n2 == ""))
+            if ((xValue != "") && (yValue == ""))
             {
                 return 1;
             }
-            if ((n == "") && (n2 != ""))
+            if ((xValue == "") && (yValue != ""))
             {
                 return -1;
             }
 
-            DateTime dt;
-            string[] date;
+            DateTime xDate;
+            string[] xParts;
 
-            if (n.Contains("/"))
+            if (xValue.Contains("/"))
             {
                 // Both month/year and full dates are parsed here; only a two-part split marks the
                 // value as month precision.
-                dt = DateTime.Parse(n);
-                date = n.Split('/');
-                if (date.Length == 2)
+                xDate = DateTime.Parse(xValue);
+                xParts = xValue.Split('/');
+                if (xParts.Length == 2)
                 {
-                    prec = "Month"; //mm/yyyy (e.g. 7/2022)
+                    xPrecision = "Month"; //mm/yyyy (e.g. 7/2022)
                 }
             }
             else
             {
                 // A bare year is read as January 1 of that year, so 2020 and 1/1/2020 compare
                 // equal here and precision decides.
-                dt = DateTime.Parse("1/1/" + n);
-                prec = "Year"; //yyyy
+                xDate = DateTime.Parse("1/1/" + xValue);
+                xPrecision = "Year"; //yyyy
             }
 
-            DateTime dt1;
+            DateTime yDate;
 
-            if (n2.Contains("/"))
+            if (yValue.Contains("/"))
             {
-                dt1 = DateTime.Parse(n2);
-                string[] date1 = n2.Split('/');
-                if (date1.Length == 2)
+                yDate = DateTime.Parse(yValue);
+                string[] yParts = yValue.Split('/');
+                if (yParts.Length == 2)
                 {
-                    prec2 = "Month"; //mm/yyyy (e.g. 7/2022)
+                    yPrecision = "Month"; //mm/yyyy (e.g. 7/2022)
                 }
             }
             else
             {
-                dt1 = DateTime.Parse("1/1/" + n2);
-                prec2 = "Year"; //yyyy
+                yDate = DateTime.Parse("1/1/" + yValue);
+                yPrecision = "Year"; //yyyy
             }
 
             //base date time comparison
-            if (dt > dt1)
+            if (xDate > yDate)
             {
                 return 1;
             }
-            if (dt < dt1)
+            if (xDate < yDate)
             {
                 return -1;
             }
 
             //sort by less-specific dates first (2020, 9/2020)
-            if (prec == "Year")
+            if (xPrecision == "Year")
             {
-                if (prec2 != "Year")
+                if (yPrecision != "Year")
                 {
                     return -1;
                 }
@@ -98,13 +98,13 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     return 0;
                 }
             }
-            else if (prec == "Month")
+            else if (xPrecision == "Month")
             {
-                if (prec2 == "Year")
+                if (yPrecision == "Year")
                 {
                     return 1;
                 }
-                else if (prec2 == "Month")
+                else if (yPrecision == "Month")
                 {
                     return 0;
                 }
@@ -116,7 +116,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             // A full date (no precision tag) equals another full date and sorts after a year or
             // month.
-            if (prec2 == "")
+            if (yPrecision == "")
             {
                 return 0;
             }

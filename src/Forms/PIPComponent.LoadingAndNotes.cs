@@ -139,21 +139,21 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 {
                     dtPIPNotes = RemoteSession.TableFromCommand("BJPN GET PROB NOTES^" + BmxContext.Patient.Ien.ToString()  + "^^^^1^", "BJPNRPC");
                 }
-                //Notes Signature; note type = "I" then = "805"; ICAA
-                // ..            else note type = "G" then = "806"; XWa
-                // ..            else note type = "C" then = "807"; ..CPA
-                // ..            else note type = "O" then = "808"; ..OB
-                int ICAA = 805;
-                int XWa = 806;
-                int CPA = 807;
-                int OB = 808;
+                //Notes Signature; note type = "I" then = "805"
+                // ..            else note type = "G" then = "806"
+                // ..            else note type = "C" then = "807"
+                // ..            else note type = "O" then = "808"
+                int iVisitInstructionSig = 805;
+                int iGoalNoteSig = 806;
+                int iCarePlanSig = 807;
+                int iOBNoteSig = 808;
                 foreach (System.Data.DataRow dr in dtPIPNotes.Rows)
                 {
-                    string xType = string.Empty;
-                    string Csum = string.Empty;
-                    string EPVisit = string.Empty;
-                    string Userien = string.Empty;
-                    string ETemp = string.Empty;
+                    string cType = string.Empty;
+                    string cGCIIEN = string.Empty;
+                    string cVisitIEN = string.Empty;
+                    string cNoteText = string.Empty;
+                    string cSigned = string.Empty;
                     string notes = dr["NOTES"].ToString();
                     if (notes != "")
                     {
@@ -161,35 +161,35 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         // holds fields split by 0x1D. The code reads fields 0, 1, 2, 7 and 9, so a
                         // record with fewer than ten fields throws an exception, and the catch
                         // below reports it as a load error.
-                        string[] arrNotes = notes.Split('\x001C');
+                        string[] arrNotes = notes.Split(Constants.FileSeparatorChar);
                         foreach (string item in arrNotes)
                         {
-                            string[] arrSubNotes = item.Split('\x001D');
-                            xType = arrSubNotes[0];
-                            Csum = arrSubNotes[1];
-                            EPVisit = arrSubNotes[2];
-                            Userien = arrSubNotes[7];
-                            ETemp = arrSubNotes[9].ToUpper();
+                            string[] arrSubNotes = item.Split(Constants.GroupSeparatorChar);
+                            cType = arrSubNotes[0];
+                            cGCIIEN = arrSubNotes[1];
+                            cVisitIEN = arrSubNotes[2];
+                            cNoteText = arrSubNotes[7];
+                            cSigned = arrSubNotes[9].ToUpper();
                             // Only records whose field 9 is "U" are registered for electronic
-                            // signature. The key has the form "PRBIEN|Csum", and ESig.Exist is
+                            // signature. The key has the form "PRBIEN|GCIIEN", and ESig.Exist is
                             // checked first so a note is added only once even though the list is
                             // reloaded many times.
-                            if (ETemp == "U")
+                            if (cSigned == "U")
                             {
-                                switch (xType.ToUpper())
+                                switch (cType.ToUpper())
                                 {
                                     case "G":
-                                        if (!ESig.Exist(XWa, dr["PRBIEN"].ToString() + "|" + Csum))
+                                        if (!ESig.Exist(iGoalNoteSig, dr["PRBIEN"].ToString() + "|" + cGCIIEN))
                                         {
-                                            // The user field is cut to at most 80 characters
+                                            // The note text is cut to at most 80 characters
                                             // before it is passed to ESig.Add.
-                                            ESig.Add(XWa, dr["PRBIEN"].ToString() + "|" + Csum, StringExtensions.MaxStr(Userien, 80), "Goal Note", TxSignState.Verified);
+                                            ESig.Add(iGoalNoteSig, dr["PRBIEN"].ToString() + "|" + cGCIIEN, StringExtensions.MaxStr(cNoteText, 80), "Goal Note", TxSignState.Verified);
                                         }
                                         break;
                                     case "C":
-                                        if (!(ESig.Exist(CPA, dr["PRBIEN"].ToString() + "|" + Csum)))
+                                        if (!(ESig.Exist(iCarePlanSig, dr["PRBIEN"].ToString() + "|" + cGCIIEN)))
                                         {
-                                            ESig.Add(CPA, dr["PRBIEN"].ToString() + "|" + Csum, StringExtensions.MaxStr(Userien, 80), "Care Plan Instruction", TxSignState.Verified);
+                                            ESig.Add(iCarePlanSig, dr["PRBIEN"].ToString() + "|" + cGCIIEN, StringExtensions.MaxStr(cNoteText, 80), "Care Plan Instruction", TxSignState.Verified);
                                         }
                                         break;
                                     case "I":
@@ -198,24 +198,24 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                         // ("G") and care plan ("C") notes are registered whatever
                                         // their visit.
                                         bool blnCreateNew;
-                                        if (BmxContext.Visit != null && BmxContext.Visit.Ien?.ToString() == EPVisit)
-                                            blnCreateNew = !(ESig.Exist(ICAA, dr["PRBIEN"].ToString() + "|" + Csum));
+                                        if (BmxContext.Visit != null && BmxContext.Visit.Ien?.ToString() == cVisitIEN)
+                                            blnCreateNew = !(ESig.Exist(iVisitInstructionSig, dr["PRBIEN"].ToString() + "|" + cGCIIEN));
                                         else
                                             blnCreateNew = false;
                                         if (blnCreateNew)
                                         {
-                                            ESig.Add(ICAA, dr["PRBIEN"].ToString() + "|" + Csum, StringExtensions.MaxStr(Userien, 80), "Visit Instruction", TxSignState.Verified);
+                                            ESig.Add(iVisitInstructionSig, dr["PRBIEN"].ToString() + "|" + cGCIIEN, StringExtensions.MaxStr(cNoteText, 80), "Visit Instruction", TxSignState.Verified);
                                         }
                                         break;
                                     case "O":
                                         bool blnCreateNewOB;
-                                        if (BmxContext.Visit != null && BmxContext.Visit.Ien?.ToString() == EPVisit)
-                                            blnCreateNewOB = !(ESig.Exist(OB, dr["PRBIEN"].ToString() + "|" + Csum));
+                                        if (BmxContext.Visit != null && BmxContext.Visit.Ien?.ToString() == cVisitIEN)
+                                            blnCreateNewOB = !(ESig.Exist(iOBNoteSig, dr["PRBIEN"].ToString() + "|" + cGCIIEN));
                                         else
                                             blnCreateNewOB = false;
                                         if (blnCreateNewOB)
                                         {
-                                            ESig.Add(OB, dr["PRBIEN"].ToString() + "|" + Csum, StringExtensions.MaxStr(Userien, 80), "OB Note", TxSignState.Verified);
+                                            ESig.Add(iOBNoteSig, dr["PRBIEN"].ToString() + "|" + cGCIIEN, StringExtensions.MaxStr(cNoteText, 80), "OB Note", TxSignState.Verified);
                                         }
                                         break;
                                     default:
@@ -387,7 +387,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     // The new patient's PCC category is subscribed before the old one is dropped.
                     // Because of the check, the same category is never subscribed and then dropped
                     // again when the patient has not changed.
-                    if (PatientIEN.ToString() != "" && PatientIEN.ToString() != BmxContext.Patient.Ien.ToString())
+                    if (PatientIEN != "" && PatientIEN != BmxContext.Patient.Ien.ToString())
                     {
                         //unsubscribe all pcc categories
                         this.LocalSession.EventServices.Unsubscribe("PCC." + PatientIEN);
@@ -399,19 +399,19 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     if (BmxContext.Visit.Ien != null)
                     {
                         //if current visit different than old one so old event must be unsubscribed.
-                        if (VisitIEN.ToString() != "" && VisitIEN.ToString() != BmxContext.Visit.Ien.ToString())
+                        if (VisitIEN != "" && VisitIEN != BmxContext.Visit.Ien.ToString())
                         {
                             //this visit is POV and there will be always only one POV per visit
                             //so we unsubscribe this category
-                            this.LocalSession.EventServices.Unsubscribe("VISIT." + VisitIEN.ToString() + ".POV");
+                            this.LocalSession.EventServices.Unsubscribe("VISIT." + VisitIEN + ".POV");
                         }
                     }
                     else
                     {
                         //unsubscribe visit if visit is new (new visit always doesn't have visit ien).
-                        if (VisitIEN.ToString() != "")
+                        if (VisitIEN != "")
                         {
-                            this.LocalSession.EventServices.Unsubscribe("VISIT." + VisitIEN.ToString() + ".POV");
+                            this.LocalSession.EventServices.Unsubscribe("VISIT." + VisitIEN + ".POV");
                         }
                     }
                     if (BmxContext.Visit.Ien != null)
@@ -519,7 +519,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             {
                 if (BmxContext.Visit.Create())
                 {
-                    LocalSession.EventServices.Subscribe("VISIT." + BmxContext.Visit.Ien.ToString() + ".POV"); ;
+                    LocalSession.EventServices.Subscribe("VISIT." + BmxContext.Visit.Ien.ToString() + ".POV");
                 }
                 else
                 {
@@ -562,7 +562,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             {
                 if (BmxContext.Visit.Create())
                 {
-                    LocalSession.EventServices.Subscribe("VISIT." + BmxContext.Visit.Ien.ToString() + ".POV"); ;
+                    LocalSession.EventServices.Subscribe("VISIT." + BmxContext.Visit.Ien.ToString() + ".POV");
                 }
                 else
                 {
@@ -587,14 +587,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             //alTextLines: Text of Note
             System.Collections.ArrayList alTextLines = new ArrayList();
             int iUserIEN = MSC.VC.Common.VueCentric.Context.User.Handle;
-            string cUserName = MSC.VC.Common.VueCentric.Context.User.Name;
-            string cVSTType = MSC.VC.Common.VueCentric.Context.Encounter.VisitCategory;
             int iLocationIEN = MSC.VC.Common.VueCentric.Context.Encounter.Location;
-            string cLocationName = MSC.VC.Common.VueCentric.Context.Encounter.LocationName;
             string cVisitString = MSC.VC.Common.VueCentric.Context.Encounter.VisitStr;
-            int iProviderUserIEN = MSC.VC.Common.VueCentric.Context.Encounter.Provider;
             int iVisitIEN = MSC.VC.Common.VueCentric.Context.Encounter.Handle;
-            string cPatientIEN = this.PatientIEN;
             int iPatientIEN = MSC.VC.Common.VueCentric.Context.Patient.Handle;
             string cDisplayText = string.Empty;
             string cReturnValue = string.Empty;
@@ -633,7 +628,6 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             //6. Create a new record
             //{Note}
-            string cReturnVal = string.Empty;
 
             MSC.VC.Common.MFunctions.MumpsParameterArray_Structure converterNC;
             // The field numbers 1202 (author) and 1301 (entry date), together with VISIT and 1205,
@@ -663,7 +657,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                                             cVisitString,
                                                             1
                                                             };
-            cReturnVal = MSC.VC.Common.VueCentric.RpcClient.CallString("TIU CREATE RECORD", createParameters);
+            string cReturnVal = MSC.VC.Common.VueCentric.RpcClient.CallString("TIU CREATE RECORD", createParameters);
             // Convert.ToInt32 throws if the reply is not numeric. A result of zero or less is
             // handled as a creation failure further down.
             iTIUNoteIEN = System.Convert.ToInt32(cReturnVal);
@@ -781,9 +775,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 {
                     //10.
                     //TIU SET DOCUMENT TEXT(.RETVAL,TIUDA,TEXT,SELECT,NEW,INDNT)
-                    object[] boilctext = BuildDocumentText(new ArrayList(PN.NoteText.Replace("\r\n", "\n").Split('\n')));
-                    object[] settext = new object[] { iTIUNoteIEN, boilctext };
-                    cReturnValue = SetTIUDocumentText(settext);
+                    object[] oDocumentText = BuildDocumentText(new ArrayList(PN.NoteText.Replace("\r\n", "\n").Split('\n')));
+                    object[] oSetTextParams = new object[] { iTIUNoteIEN, oDocumentText };
+                    cReturnValue = SetTIUDocumentText(oSetTextParams);
 
                     // Any text other than an empty string coming back from SetTIUDocumentText
                     // counts as failure. In that case the note is deleted and unlocked.

@@ -194,8 +194,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             else if (dt.Rows.Count == 1)
             {
                 DataRow row = dt.Rows[0];
-                string szAllow = row["CAN_DELETE"].ToString();
-                if (szAllow == "Y")
+                string szCanDelete = row["CAN_DELETE"].ToString();
+                if (szCanDelete == "Y")
                 {
                     return true;
                 }
@@ -221,13 +221,13 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 // The relation is removed and the constraints are cleared before the rows.
                 // Otherwise clearing parent rows that still have related child rows could break
                 // the relation's constraints.
-                if (!(dsPIP.Relations.IndexOf("PIPExpanded") == -1))
+                if (dsPIP.Relations.IndexOf("PIPExpanded") != -1)
                     dsPIP.Relations.Remove("PIPExpanded");
-                if (!(dsPIP.Tables.IndexOf("PIP") == -1))
+                if (dsPIP.Tables.IndexOf("PIP") != -1)
                 {
                     dsPIP.Tables["PIP"].Constraints.Clear();
                     // The child table is emptied before the parent table for the same reason.
-                    if (!(dsPIP.Tables.IndexOf("PIPExpanded") == -1))
+                    if (dsPIP.Tables.IndexOf("PIPExpanded") != -1)
                     {
                         dsPIP.Tables["PIPExpanded"].Constraints.Clear();
                         dsPIP.Tables["PIPExpanded"].Clear();
@@ -307,10 +307,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                 deleteInfo.ProblemDescription = ugrSelectedRow.Cells["PROVIDER_NARRATIVE"].Value.ToString();
                                 if (deleteInfo.ShowDialog(this) == DialogResult.OK)
                                 {
-                                    string szRPCString = string.Empty;
                                     // Carets in the free-text reason are replaced with spaces so
                                     // they cannot split the request into extra fields.
-                                    szRPCString = "BJPN DELETE PIP PROBLEM^" + BmxContext.Visit.Ien.ToString() + "^" + szPIPIEN + "^" + deleteInfo.Reason.ToString() + "^" + deleteInfo.OtherReason.ToString().Replace("^", " ") + "^1";
+                                    string szRPCString = "BJPN DELETE PIP PROBLEM^" + BmxContext.Visit.Ien.ToString() + "^" + szPIPIEN + "^" + deleteInfo.Reason + "^" + deleteInfo.OtherReason.Replace("^", " ") + "^1";
                                     DataTable rpcDelete = RemoteSession.TableFromCommand(szRPCString, "BJPNRPC");
                                     if (rpcDelete.Rows.Count == 1)
                                     {
@@ -337,8 +336,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                 deleteInfo.ProblemDescription = ugrSelectedRow.Cells["PROVIDER_NARRATIVE"].Value.ToString();
                                 if (deleteInfo.ShowDialog(this) == DialogResult.OK)
                                 {
-                                    string szRPCString = string.Empty;
-                                    szRPCString = "BJPN DELETE PIP PROBLEM^" + BmxContext.Visit.Ien.ToString() + "^" + szPIPIEN + "^" + deleteInfo.Reason.ToString() + "^" + deleteInfo.OtherReason.ToString().Replace("^", " ") + "^";
+                                    string szRPCString = "BJPN DELETE PIP PROBLEM^" + BmxContext.Visit.Ien.ToString() + "^" + szPIPIEN + "^" + deleteInfo.Reason + "^" + deleteInfo.OtherReason.Replace("^", " ") + "^";
                                     DataTable rpcDelete = RemoteSession.TableFromCommand(szRPCString, "BJPNRPC");
                                     if (rpcDelete.Rows.Count == 1)
                                     {
@@ -405,8 +403,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                 deleteInfo.ProblemDescription = ParentActiveRow.Cells["PROVIDER_NARRATIVE"].Value.ToString();
                                 if (deleteInfo.ShowDialog(this) == DialogResult.OK)
                                 {
-                                    string szRPCString = string.Empty;
-                                    szRPCString = "BJPN DELETE PIP PROBLEM^" + BmxContext.Visit.Ien.ToString() + "^" + szPIPIEN + "^" + deleteInfo.Reason.ToString() + "^" + deleteInfo.OtherReason.ToString().Replace("^", " ") + "^1";
+                                    string szRPCString = "BJPN DELETE PIP PROBLEM^" + BmxContext.Visit.Ien.ToString() + "^" + szPIPIEN + "^" + deleteInfo.Reason + "^" + deleteInfo.OtherReason.Replace("^", " ") + "^1";
                                     DataTable rpcDelete = RemoteSession.TableFromCommand(szRPCString, "BJPNRPC");
                                     if (rpcDelete.Rows.Count == 1)
                                     {
@@ -433,8 +430,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                 deleteInfo.ProblemDescription = ParentActiveRow.Cells["PROVIDER_NARRATIVE"].Value.ToString();
                                 if (deleteInfo.ShowDialog(this) == DialogResult.OK)
                                 {
-                                    string szRPCString = string.Empty;
-                                    szRPCString = "BJPN DELETE PIP PROBLEM^" + BmxContext.Visit.Ien.ToString() + "^" + szPIPIEN + "^" + deleteInfo.Reason.ToString() + "^" + deleteInfo.OtherReason.ToString().Replace("^", " ") + "^";
+                                    string szRPCString = "BJPN DELETE PIP PROBLEM^" + BmxContext.Visit.Ien.ToString() + "^" + szPIPIEN + "^" + deleteInfo.Reason + "^" + deleteInfo.OtherReason.Replace("^", " ") + "^";
                                     DataTable rpcDelete = RemoteSession.TableFromCommand(szRPCString, "BJPNRPC");
                                     if (rpcDelete.Rows.Count == 1)
                                     {

@@ -56,7 +56,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         case "GREEN":
                             return -1;
                         default:
-                            return -1; ;
+                            return -1;
                     }
                 case "YELLOW":
                     switch (yColor.ToUpper())
@@ -68,7 +68,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         case "GREEN":
                             return -1;
                         default:
-                            return -1; ;
+                            return -1;
                     }
                 case "GREEN":
                     switch (yColor.ToUpper())
@@ -80,7 +80,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         case "GREEN":
                             return 0;
                         default:
-                            return -1; ;
+                            return -1;
                     }
                 case "0":
                     switch (yColor.ToUpper())
@@ -190,8 +190,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             string xValue = xCell.Value.ToString();
             string yValue = yCell.Value.ToString();
 
-            string xString = "";
-            string yString = "";
+            string xPrecision = "";
+            string yPrecision = "";
 
             // Both are blank - then equal
             if (xValue == "" && yValue == "")
@@ -218,32 +218,32 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             if (xValue.Contains("/"))
             {
                 xDateTime = DateTime.Parse(xValue);
-                var xArray = xValue.Split('/');
-                // Only a two-part value is tagged "Month". A three-part full date leaves xString
+                var xParts = xValue.Split('/');
+                // Only a two-part value is tagged "Month". A three-part full date leaves xPrecision
                 // empty, and the tie-break below reads empty as a full date.
-                if (xArray.Length == 2)
-                    xString = "Month";
+                if (xParts.Length == 2)
+                    xPrecision = "Month";
             }
             else
             {
                 // A bare year has no slash, so it is prefixed to become 1 January of that year
                 // before parsing.
                 xDateTime = DateTime.Parse("1/1/" + xValue);
-                xString = "Year";
+                xPrecision = "Year";
             }
 
             DateTime yDateTime;
             if (yValue.Contains("/"))
             {
                 yDateTime = DateTime.Parse(yValue);
-                var yArray = yValue.Split('/');
-                if (yArray.Length == 2)
-                    yString = "Month";
+                var yParts = yValue.Split('/');
+                if (yParts.Length == 2)
+                    yPrecision = "Month";
             }
             else
             {
                 yDateTime = DateTime.Parse("1/1/" + yValue);
-                yString = "Year";
+                yPrecision = "Year";
 
             }
 
@@ -261,9 +261,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 // coarser value falls on the first of its period. "2020", "1/2020" and "1/1/2020"
                 // all parse to 1 January 2020 and sort in that order: year, then month, then full
                 // date.
-                if (xString == "Year")
+                if (xPrecision == "Year")
                 {
-                    if (yString != "Year")
+                    if (yPrecision != "Year")
                     {
                         return -1;
                     }
@@ -272,13 +272,13 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         return 0;
                     }
                 }
-                else if (xString == "Month")
+                else if (xPrecision == "Month")
                 {
-                    if (yString == "Year")
+                    if (yPrecision == "Year")
                     {
                         return 1;
                     }
-                    if (yString == "Month")
+                    if (yPrecision == "Month")
                     {
                         return 0;
                     }
@@ -289,7 +289,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 }
                 else
                 {
-                    if (yString == "")
+                    if (yPrecision == "")
                     {
                         return 0;
                     }

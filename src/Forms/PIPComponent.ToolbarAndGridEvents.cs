@@ -56,30 +56,30 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     case "Active":
                         Infragistics.Win.UltraWinGrid.ColumnFilter filterActive = this.ugdPIP.Rows.ColumnFilters["Status"];
                         filterActive.ClearFilterConditions();
-                        Infragistics.Win.UltraWinGrid.FilterCondition condition1 = new Infragistics.Win.UltraWinGrid.FilterCondition(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "Active");
-                        this.ugdPIP.Rows.ColumnFilters["Status"].FilterConditions.Add(condition1);
+                        Infragistics.Win.UltraWinGrid.FilterCondition conditionActive = new Infragistics.Win.UltraWinGrid.FilterCondition(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "Active");
+                        this.ugdPIP.Rows.ColumnFilters["Status"].FilterConditions.Add(conditionActive);
                         break;
                     case "Inactive":
                         Infragistics.Win.UltraWinGrid.ColumnFilter filterInactive = this.ugdPIP.Rows.ColumnFilters["Status"];
                         filterInactive.ClearFilterConditions();
-                        Infragistics.Win.UltraWinGrid.FilterCondition condition2 = new Infragistics.Win.UltraWinGrid.FilterCondition(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "Inactive");
-                        this.ugdPIP.Rows.ColumnFilters["Status"].FilterConditions.Add(condition2);
+                        Infragistics.Win.UltraWinGrid.FilterCondition conditionInactive = new Infragistics.Win.UltraWinGrid.FilterCondition(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "Inactive");
+                        this.ugdPIP.Rows.ColumnFilters["Status"].FilterConditions.Add(conditionInactive);
                         break;
                     case "SFAll":
                         Infragistics.Win.UltraWinGrid.ColumnFilter filterSFAll = this.ugdPIP.Rows.ColumnFilters["Scope"];
                         filterSFAll.ClearFilterConditions();
                         break;
                     case "All Pregnancies":
-                        Infragistics.Win.UltraWinGrid.ColumnFilter filterSF1 = this.ugdPIP.Rows.ColumnFilters["Scope"];
-                        filterSF1.ClearFilterConditions();
-                        Infragistics.Win.UltraWinGrid.FilterCondition condition4 = new Infragistics.Win.UltraWinGrid.FilterCondition(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "All Pregs");
-                        this.ugdPIP.Rows.ColumnFilters["Scope"].FilterConditions.Add(condition4);
+                        Infragistics.Win.UltraWinGrid.ColumnFilter filterAllPregs = this.ugdPIP.Rows.ColumnFilters["Scope"];
+                        filterAllPregs.ClearFilterConditions();
+                        Infragistics.Win.UltraWinGrid.FilterCondition conditionAllPregs = new Infragistics.Win.UltraWinGrid.FilterCondition(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "All Pregs");
+                        this.ugdPIP.Rows.ColumnFilters["Scope"].FilterConditions.Add(conditionAllPregs);
                         break;
                     case "Current Pregnancy":
-                        Infragistics.Win.UltraWinGrid.ColumnFilter filterSF2 = this.ugdPIP.Rows.ColumnFilters["Scope"];
-                        filterSF2.ClearFilterConditions();
-                        Infragistics.Win.UltraWinGrid.FilterCondition condition5 = new Infragistics.Win.UltraWinGrid.FilterCondition(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "Current Preg");
-                        this.ugdPIP.Rows.ColumnFilters["Scope"].FilterConditions.Add(condition5);
+                        Infragistics.Win.UltraWinGrid.ColumnFilter filterCurrentPreg = this.ugdPIP.Rows.ColumnFilters["Scope"];
+                        filterCurrentPreg.ClearFilterConditions();
+                        Infragistics.Win.UltraWinGrid.FilterCondition conditionCurrentPreg = new Infragistics.Win.UltraWinGrid.FilterCondition(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, "Current Preg");
+                        this.ugdPIP.Rows.ColumnFilters["Scope"].FilterConditions.Add(conditionCurrentPreg);
                         break;
                     case "View Detail":
                         ViewDetails();
@@ -251,8 +251,6 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
         private void ugdPIP_MouseEnterElement(object sender, Infragistics.Win.UIElementEventArgs e)
         {
-            Infragistics.Win.UltraWinGrid.UltraGrid ultraGrid = (Infragistics.Win.UltraWinGrid.UltraGrid)sender;
-
             if (!(e.Element is Infragistics.Win.UltraWinGrid.CellUIElement))
             {
                 return;

@@ -57,8 +57,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 var rtbpTextView = new RichTextBoxPrintCtrl.RichTextBoxPrintCtrl { Dock = DockStyle.Fill, ReadOnly = true, BackColor = SystemColors.Window, Text = detail.ToString() };
                 var pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 33, FlowDirection = FlowDirection.RightToLeft };
                 var btnClose = new Button { Text = "Close", DialogResult = DialogResult.Cancel };
-                var btnPrint = new Button { Text = "Print" };
-                btnPrint.Click += (sender, e) =>
+                var btnPrintDetail = new Button { Text = "Print" };
+                btnPrintDetail.Click += (sender, e) =>
                 {
                     using (var printerSelection = new PrinterSelection(RemoteSession, LocalSession, rtbpTextView, PIPIEN))
                     {
@@ -66,7 +66,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         printerSelection.ShowDialog(frmDetail);
                     }
                 };
-                pnlButtons.Controls.AddRange(new Control[] { btnClose, btnPrint });
+                pnlButtons.Controls.AddRange(new Control[] { btnClose, btnPrintDetail });
                 frmDetail.Controls.AddRange(new Control[] { rtbpTextView, pnlButtons });
                 frmDetail.Text = "Problem Detail";
                 frmDetail.ClientSize = new Size(600, 450);

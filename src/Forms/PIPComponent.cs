@@ -229,7 +229,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             var currentRow = selectedPIP.Rows.Count == 1
                 ? selectedPIP.Rows[0]
-                : (ugdPIP.ActiveRow?.ParentRow != null ? ugdPIP.ActiveRow.ParentRow : null);
+                : ugdPIP.ActiveRow?.ParentRow;
 
             if (currentRow == null) return null;
 
@@ -247,9 +247,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             var currentRow = selectedPIP.Rows.Count == 1
                 ? selectedPIP.Rows[0]
-                : (ugdPIP.ActiveRow?.ParentRow != null ? ugdPIP.ActiveRow.ParentRow : null);
+                : ugdPIP.ActiveRow?.ParentRow;
 
-            if (currentRow == null) return null;
             return currentRow;
         }
 
@@ -397,11 +396,11 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 }
             }
 
-            using var from = new PIPAdd(this, RemoteSession, LocalSession , true) {StartPosition = FormStartPosition.CenterParent};
+            using var frmAdd = new PIPAdd(this, RemoteSession, LocalSession , true) {StartPosition = FormStartPosition.CenterParent};
 
             // On OK the list reloads only in desktop mode. A cancelled dialog can still ask for a
             // reload through ForceRefresh, for example after partial changes.
-            if (from.ShowDialog(this) == DialogResult.OK)
+            if (frmAdd.ShowDialog(this) == DialogResult.OK)
             {
                 if (DesktopMode)
                 {
@@ -410,7 +409,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             }
             else
             {
-                if (from.ForceRefresh)
+                if (frmAdd.ForceRefresh)
                 {
                     RefreshAll();
                 }
@@ -501,7 +500,6 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
                     if (this.ugdPIP.Selected.Rows.Count >= 1)
                     {
-                        UltraGridRow cr = this.ugdPIP.Selected.Rows[0];
                         if (this.ugdPIP.Selected.Rows[0].Cells["PIP_STATUS"].Value.ToString() == "Inactive")
                         {
                             isEnabled = true;
@@ -587,7 +585,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 // still been reset.
                 if (BmxContext == null) return;
 
-                if (BmxContext != null && !BmxContext.HasPatient)
+                if (!BmxContext.HasPatient)
                 {
                     pnlProblemListGrid.Visible = false;
                     lblPIPDisabled.Visible = true;
@@ -598,11 +596,11 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     return;
                 }
 
-                if (BmxContext != null && BmxContext.HasPatient)
+                if (BmxContext.HasPatient)
                 {
                     // Only "F" is accepted after upper-casing, so a lowercase "f" also passes. Any
                     // other value, including an empty one, shows the female-only message.
-                    if (BmxContext.Patient.Sex.ToUpper().ToString() != "F")
+                    if (BmxContext.Patient.Sex.ToUpper() != "F")
                     {
                         pnlProblemListGrid.Visible = false;
                         lblPIPDisabled.Visible = true;
@@ -724,7 +722,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     {
                         pnlProblemListGrid.Visible = false;
                         lblPIPDisabled.Visible = true;
-                        var error = ex.Message.ToString();
+                        var error = ex.Message;
                         // The server's spelling in its error text is corrected for display only;
                         // the logged exception keeps the original text.
                         error = error.Replace("retrive", "retrieve");
@@ -815,33 +813,31 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         /// </summary>
         object[] BuildDocumentText(ArrayList alDocument)
         {
-            object[] aReturn = new object[1];
-            aReturn[0] = "HDR";
+            object[] oHeaderNames = new object[1];
+            oHeaderNames[0] = "HDR";
 
-            MFunctions.MumpsParameterArray_Structure temp;
-            temp.ParameterNames = aReturn;
+            MFunctions.MumpsParameterArray_Structure headerParams;
+            headerParams.ParameterNames = oHeaderNames;
 
             object[] oHeader = new object[1];
             oHeader[0] = "1^1";
 
-            temp.ParameterValues = oHeader;
+            headerParams.ParameterValues = oHeader;
 
-            object[] oHeaderArray = MFunctions.FormatParameterArray(temp);
+            object[] oHeaderArray = MFunctions.FormatParameterArray(headerParams);
 
-            var sTemp = new string[alDocument.Count];
+            var astrText = new string[alDocument.Count];
             for (var iIndex = 0; iIndex <= alDocument.Count - 1; iIndex++)
             {
-                sTemp[iIndex] = alDocument[iIndex].ToString();
+                astrText[iIndex] = alDocument[iIndex].ToString();
             }
-            object[] subParamObj = MFunctions.FormatSubscriptedParameterArray("TEXT", sTemp);
-            var tempobject = subParamObj;
-            // GetUpperBound(0) + 1 is the subscripted array's length, and the extra + 1 makes room
-            // for the header.
-            var objResult = new object[tempobject.GetUpperBound(0) + 1 + 1];
+            object[] subParamObj = MFunctions.FormatSubscriptedParameterArray("TEXT", astrText);
+            // One more element than the subscripted array, to make room for the header.
+            var objResult = new object[subParamObj.Length + 1];
             objResult[0] = oHeaderArray[0];
-            for (var iIndex = 0; iIndex <= tempobject.GetUpperBound(0) + 1 - 1; iIndex++)
+            for (var iIndex = 0; iIndex < subParamObj.Length; iIndex++)
             {
-                objResult[iIndex + 1] = tempobject[iIndex].ToString();
+                objResult[iIndex + 1] = subParamObj[iIndex].ToString();
 
             }
             return objResult;

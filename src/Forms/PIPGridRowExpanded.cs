@@ -14,7 +14,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 {
     internal partial class PIPGridRowExpanded : UserControl
     {
-        private PIPGridRowExpandedData newrow;
+        private PIPGridRowExpandedData rowData;
         private DataSet dsPIPGridExpanded = new DataSet();
         private PIPComponent PIP;
 
@@ -32,21 +32,21 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         /// </summary>
         public PIPGridRowExpandedData PIPGridRowExpandedData
         {
-            get { return newrow; }
+            get { return rowData; }
             set
             {
                 // Unhook the old object first so it no longer drives this panel after it is
                 // replaced.
-                if (newrow != null)
-                    newrow.PropertyChanged -= new PropertyChangedEventHandler(newrow_PropertyChanged);
-                newrow = value;
+                if (rowData != null)
+                    rowData.PropertyChanged -= new PropertyChangedEventHandler(rowData_PropertyChanged);
+                rowData = value;
 
                 // UpdateUI reads PIPGridRowExpandedData and its NOTES directly, so both must be
                 // non-null whenever UpdateUI runs.
                 UpdateUI();
 
-                if (newrow != null)
-                    newrow.PropertyChanged += new PropertyChangedEventHandler(newrow_PropertyChanged);
+                if (rowData != null)
+                    rowData.PropertyChanged += new PropertyChangedEventHandler(rowData_PropertyChanged);
             }
         }
 
@@ -86,34 +86,34 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         {
             #region Notes Grid
 
-            DataTable dt = new DataTable();
+            DataTable dtAllNotes = new DataTable();
 
             // Fields
-            dt.Columns.Add("TYPE", typeof(string));
-            dt.Columns.Add("GCIIEN", typeof(string));
-            dt.Columns.Add("VIEN", typeof(string));
-            dt.Columns.Add("VISIT_DT", typeof(string));
-            dt.Columns.Add("NOTE_STATUS", typeof(string));
-            dt.Columns.Add("LAST_MODIFIED", typeof(System.DateTime));
-            dt.Columns.Add("MODIFIED_BY", typeof(string));
-            dt.Columns.Add("NOTE", typeof(string));
-            dt.Columns.Add("HIDE_DUZ", typeof(string));
-            dt.Columns.Add("SIGNED", typeof(string));
-            dt.DefaultView.Sort = "TYPE";
+            dtAllNotes.Columns.Add("TYPE", typeof(string));
+            dtAllNotes.Columns.Add("GCIIEN", typeof(string));
+            dtAllNotes.Columns.Add("VIEN", typeof(string));
+            dtAllNotes.Columns.Add("VISIT_DT", typeof(string));
+            dtAllNotes.Columns.Add("NOTE_STATUS", typeof(string));
+            dtAllNotes.Columns.Add("LAST_MODIFIED", typeof(System.DateTime));
+            dtAllNotes.Columns.Add("MODIFIED_BY", typeof(string));
+            dtAllNotes.Columns.Add("NOTE", typeof(string));
+            dtAllNotes.Columns.Add("HIDE_DUZ", typeof(string));
+            dtAllNotes.Columns.Add("SIGNED", typeof(string));
+            dtAllNotes.DefaultView.Sort = "TYPE";
 
             // An empty NOTES yields an empty table, so every grid collapses to its minimum height.
-            if (PIPGridRowExpandedData.NOTES.ToString() != "")
+            if (PIPGridRowExpandedData.NOTES != "")
             {
                 // Records are separated by char 28 and fields by char 29.
-                string[] NOTES = PIPGridRowExpandedData.NOTES.Split((char)28);
+                string[] arrNotes = PIPGridRowExpandedData.NOTES.Split(Constants.FileSeparatorChar);
 
-                foreach (string NOTE in NOTES)
+                foreach (string note in arrNotes)
                 {
                     // Every record needs at least 10 fields, or the indexing below throws
                     // IndexOutOfRangeException. Any fields after the tenth are ignored.
-                    string[] fields = NOTE.Split((char)29);
+                    string[] fields = note.Split(Constants.GroupSeparatorChar);
 
-                    DataRow row = dt.NewRow();
+                    DataRow row = dtAllNotes.NewRow();
                     row["TYPE"] = fields[0];
                     row["GCIIEN"] = fields[1];
                     row["VIEN"] = fields[2];
@@ -127,8 +127,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     row["HIDE_DUZ"] = fields[8];
                     row["SIGNED"] = fields[9];
 
-                    dt.Rows.Add(row);
-                    dt.AcceptChanges();
+                    dtAllNotes.Rows.Add(row);
+                    dtAllNotes.AcceptChanges();
                 }
             }
 
@@ -136,9 +136,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             // Each grid takes a filtered copy of the full table by TYPE letter. Records whose TYPE
             // is not G, C, I, T or O appear in no grid.
-            DataTable dt1 = dt.Copy();
-            dt1.DefaultView.RowFilter = "TYPE = 'G'";
-            DataTable dt1a = dt1.DefaultView.ToTable();
+            DataTable dtGoalCopy = dtAllNotes.Copy();
+            dtGoalCopy.DefaultView.RowFilter = "TYPE = 'G'";
+            DataTable dtGoalNotes = dtGoalCopy.DefaultView.ToTable();
 
             // On later calls the existing table is cleared and refilled rather than replaced. This
             // keeps the grid bound to the same table and band.
@@ -147,17 +147,17 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 dsPIPGridExpanded.Tables["GoalNotes"].Constraints.Clear();
                 dsPIPGridExpanded.Tables["GoalNotes"].Clear();
 
-                foreach (DataRow row in dt1a.Rows)
+                foreach (DataRow row in dtGoalNotes.Rows)
                 {
                     dsPIPGridExpanded.Tables["GoalNotes"].ImportRow(row);
                 }
             }
             else
             {
-                dt1a.TableName = "GoalNotes";
-                dt1a.AcceptChanges();
+                dtGoalNotes.TableName = "GoalNotes";
+                dtGoalNotes.AcceptChanges();
 
-                dsPIPGridExpanded.Tables.Add(dt1a);
+                dsPIPGridExpanded.Tables.Add(dtGoalNotes);
             }
 
             ugGoalNotes.DataSource = dsPIPGridExpanded.Tables["GoalNotes"].DefaultView;
@@ -170,26 +170,26 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             #region CarePlans
 
-            DataTable dt2 = dt.Copy();
-            dt2.DefaultView.RowFilter = "TYPE = 'C'";
-            DataTable dt2a = dt2.DefaultView.ToTable();
+            DataTable dtCarePlanCopy = dtAllNotes.Copy();
+            dtCarePlanCopy.DefaultView.RowFilter = "TYPE = 'C'";
+            DataTable dtCarePlans = dtCarePlanCopy.DefaultView.ToTable();
 
             if (dsPIPGridExpanded.Tables.IndexOf("CarePlans") != -1)
             {
                 dsPIPGridExpanded.Tables["CarePlans"].Constraints.Clear();
                 dsPIPGridExpanded.Tables["CarePlans"].Clear();
 
-                foreach (DataRow row in dt2a.Rows)
+                foreach (DataRow row in dtCarePlans.Rows)
                 {
                     dsPIPGridExpanded.Tables["CarePlans"].ImportRow(row);
                 }
             }
             else
             {
-                dt2a.TableName = "CarePlans";
-                dt2a.AcceptChanges();
+                dtCarePlans.TableName = "CarePlans";
+                dtCarePlans.AcceptChanges();
 
-                dsPIPGridExpanded.Tables.Add(dt2a);
+                dsPIPGridExpanded.Tables.Add(dtCarePlans);
             }
 
             ugCarePlan.DataSource = dsPIPGridExpanded.Tables["CarePlans"].DefaultView;
@@ -200,26 +200,26 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             #region VisitInstructions
 
-            DataTable dt3 = dt.Copy();
-            dt3.DefaultView.RowFilter = "TYPE = 'I'";
-            DataTable dt3a = dt3.DefaultView.ToTable();
+            DataTable dtVisitInstructionCopy = dtAllNotes.Copy();
+            dtVisitInstructionCopy.DefaultView.RowFilter = "TYPE = 'I'";
+            DataTable dtVisitInstructions = dtVisitInstructionCopy.DefaultView.ToTable();
 
             if (dsPIPGridExpanded.Tables.IndexOf("VisitInstructions") != -1)
             {
                 dsPIPGridExpanded.Tables["VisitInstructions"].Constraints.Clear();
                 dsPIPGridExpanded.Tables["VisitInstructions"].Clear();
 
-                foreach (DataRow row in dt3a.Rows)
+                foreach (DataRow row in dtVisitInstructions.Rows)
                 {
                     dsPIPGridExpanded.Tables["VisitInstructions"].ImportRow(row);
                 }
             }
             else
             {
-                dt3a.TableName = "VisitInstructions";
-                dt3a.AcceptChanges();
+                dtVisitInstructions.TableName = "VisitInstructions";
+                dtVisitInstructions.AcceptChanges();
 
-                dsPIPGridExpanded.Tables.Add(dt3a);
+                dsPIPGridExpanded.Tables.Add(dtVisitInstructions);
             }
 
             ugVisitInstructions.DataSource = dsPIPGridExpanded.Tables["VisitInstructions"].DefaultView;
@@ -230,26 +230,26 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             #region CarePlanActivities
 
-            DataTable dt4 = dt.Copy();
-            dt4.DefaultView.RowFilter = "TYPE = 'T'";
-            DataTable dt4a = dt4.DefaultView.ToTable();
+            DataTable dtActivityCopy = dtAllNotes.Copy();
+            dtActivityCopy.DefaultView.RowFilter = "TYPE = 'T'";
+            DataTable dtCarePlanActivities = dtActivityCopy.DefaultView.ToTable();
 
             if (dsPIPGridExpanded.Tables.IndexOf("CarePlanActivities") != -1)
             {
                 dsPIPGridExpanded.Tables["CarePlanActivities"].Constraints.Clear();
                 dsPIPGridExpanded.Tables["CarePlanActivities"].Clear();
 
-                foreach (DataRow row in dt4a.Rows)
+                foreach (DataRow row in dtCarePlanActivities.Rows)
                 {
                     dsPIPGridExpanded.Tables["CarePlanActivities"].ImportRow(row);
                 }
             }
             else
             {
-                dt4a.TableName = "CarePlanActivities";
-                dt4a.AcceptChanges();
+                dtCarePlanActivities.TableName = "CarePlanActivities";
+                dtCarePlanActivities.AcceptChanges();
 
-                dsPIPGridExpanded.Tables.Add(dt4a);
+                dsPIPGridExpanded.Tables.Add(dtCarePlanActivities);
             }
 
             ugCarePlanActivities.DataSource = dsPIPGridExpanded.Tables["CarePlanActivities"].DefaultView;
@@ -259,26 +259,26 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             #endregion
 
             #region OBNotes
-            DataTable dt5 = dt.Copy();
-            dt5.DefaultView.RowFilter = "TYPE = 'O'";
-            DataTable dt5a = dt5.DefaultView.ToTable();
+            DataTable dtOBCopy = dtAllNotes.Copy();
+            dtOBCopy.DefaultView.RowFilter = "TYPE = 'O'";
+            DataTable dtOBNotes = dtOBCopy.DefaultView.ToTable();
 
             if (dsPIPGridExpanded.Tables.IndexOf("OBNotes") != -1)
             {
                 dsPIPGridExpanded.Tables["OBNotes"].Constraints.Clear();
                 dsPIPGridExpanded.Tables["OBNotes"].Clear();
 
-                foreach (DataRow row in dt5a.Rows)
+                foreach (DataRow row in dtOBNotes.Rows)
                 {
                     dsPIPGridExpanded.Tables["OBNotes"].ImportRow(row);
                 }
             }
             else
             {
-                dt5a.TableName = "OBNotes";
-                dt5a.AcceptChanges();
+                dtOBNotes.TableName = "OBNotes";
+                dtOBNotes.AcceptChanges();
 
-                dsPIPGridExpanded.Tables.Add(dt5a);
+                dsPIPGridExpanded.Tables.Add(dtOBNotes);
             }
 
             ugOBNotes.DataSource = dsPIPGridExpanded.Tables["OBNotes"].DefaultView;
@@ -344,7 +344,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         /// <summary>
         /// Any property change triggers a full rebuild of all grids.
         /// </summary>
-        private void newrow_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        private void rowData_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             UpdateUI();
         }

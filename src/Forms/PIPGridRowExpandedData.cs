@@ -9,14 +9,14 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         #region Member Variables
         int iPIPIEN;
         string strPregnancyFilter;
-        string strData;
+        string strNotes;
         PropertyChangedEventHandler propertyChangedDelegate;
         #endregion
         #region Constructors
-        public PIPGridRowExpandedData(int PIPIEN, string Data, string PregnancyFilter)
+        public PIPGridRowExpandedData(int PIPIEN, string Notes, string PregnancyFilter)
         {
             this.iPIPIEN = PIPIEN;
-            this.strData = Data;
+            this.strNotes = Notes;
             this.strPregnancyFilter = PregnancyFilter;
         }
         #endregion
@@ -43,19 +43,19 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         {
             get
             {
-                return strData;
+                return strNotes;
             }
             set
             {
                 // Culture-sensitive compare: two nulls count as equal, null and an empty string do
                 // not, and strings the current culture treats as equal leave the old value in
                 // place with no notice.
-                if (string.Compare(strData, value) == 0)
+                if (string.Compare(strNotes, value) == 0)
                 {
                     //they are the same, so no need to do anything.
                     return;
                 }
-                strData = value;
+                strNotes = value;
                 if (propertyChangedDelegate != null)
                 {
                     propertyChangedDelegate(this, new PropertyChangedEventArgs("NOTES"));
