@@ -36,7 +36,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Example
             Controls.Add(bar);
 
             cbPatient.Items.Add("(none)");
-            cbPatient.Items.AddRange(server.Patients.Select(p => (object)(p.Ien + " " + p.Name)).ToArray());
+            cbPatient.Items.AddRange(server.Patients.Select(p => p.Ien + " " + p.Name).ToArray());
             cbPatient.SelectedIndex = Math.Max(0, server.Patients.FindIndex(p => p.Ien == patientIen) + 1);
             FillVisits();
             cbPatient.SelectedIndexChanged += (s, e) =>

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 {
-    /// <summary>Jobs 5 and 6: adding and editing a problem in PIPAdd, its SNOMED CT lookup, its notes.</summary>
+    /// <summary>Adding and editing a problem in PIPAdd, its SNOMED CT lookup, its notes.</summary>
     public class AddEditTests
     {
         static readonly string Past = DateTime.Today.AddDays(-20).ToString("MM/dd/yyyy");

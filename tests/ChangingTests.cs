@@ -14,7 +14,7 @@ using Xunit;
 
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 {
-    /// <summary>Jobs 8 to 13 and 17: toggles, delete, POV, dates, IPL status, the pregnancy status box.</summary>
+    /// <summary>Toggles, delete, POV, dates, IPL status, the pregnancy status box.</summary>
     public class ChangingTests
     {
         static readonly string[] ChangeButtons = { "btnAdd", "btnEdit", "btnDelete", "btnToggleStatus", "btnToggleScope", "btnSetTodayPOV", "btnPickList", "btnNote" };

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 {
-    /// <summary>Job 15: View Detail of a problem, and printing it through PrinterSelection.</summary>
+    /// <summary>View Detail of a problem, and printing it through PrinterSelection.</summary>
     public class DetailTests
     {
         [Fact]

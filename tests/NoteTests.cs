@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 {
-    /// <summary>Job 16: the prenatal care note of the visit, created, updated and signed through PIPNotes.</summary>
+    /// <summary>The prenatal care note of the visit, created, updated and signed through PIPNotes.</summary>
     public class NoteTests
     {
         static Button NoteButton(HostWindow host) => Ui.Get<Button>(host.Component, "btnNote");

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 {
-    /// <summary>Job 7: the pick list (PIPPickListNew), with PIPProblemMatching and PIPDefaultStatus.</summary>
+    /// <summary>The pick list (PIPPickListNew), with PIPProblemMatching and PIPDefaultStatus.</summary>
     public class PickListTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 {
-    /// <summary>Job 1: the patient's list as the host shows it, and the states that hide it.</summary>
+    /// <summary>The patient's list as the host shows it, and the states that hide it.</summary>
     public class ShowListTests
     {
         [Fact]

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
 {
-    /// <summary>Jobs 2, 3, 4, 14, 18 and 19: filters, columns, notes rows, Select All, printing the grid, host events, tooltips.</summary>
+    /// <summary>Filters, columns, notes rows, Select All, printing the grid, host events, tooltips.</summary>
     public class ViewingTests
     {
         [Theory]

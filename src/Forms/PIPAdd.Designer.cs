@@ -1878,7 +1878,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             this.ugOBNotes.Name = "ugOBNotes";
             this.ugOBNotes.Size = new System.Drawing.Size(290, 177);
             this.ugOBNotes.TabIndex = 34;
-            this.ugOBNotes.MouseEnterElement += new Infragistics.Win.UIElementEventHandler(this.ugOBNote_MouseEnterElement);
+            this.ugOBNotes.MouseEnterElement += new Infragistics.Win.UIElementEventHandler(this.ugOBNotes_MouseEnterElement);
             this.ugOBNotes.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ugOBNotes_MouseDown);
             // 
             // label1

@@ -829,7 +829,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             NoteAction("Add");
         }
 
-        private void ugOBNote_MouseEnterElement(object sender, Infragistics.Win.UIElementEventArgs e)
+        private void ugOBNotes_MouseEnterElement(object sender, Infragistics.Win.UIElementEventArgs e)
         {
             HoverNote(ugOBNotes, e);
         }

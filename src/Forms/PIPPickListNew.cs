@@ -78,7 +78,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         {
             // Null when there is no local session. RefreshAll and SetPIPPLEnabled treat that as
             // "nothing to show".
-            get { return LocalSession == null ? (BMXNet.Model.Context)null : (BMXNet.Model.Context)LocalSession.Context; }
+            get { return LocalSession == null ? null : LocalSession.Context; }
         }
 
         public BMXNet.RemoteSession RemoteSession
@@ -354,7 +354,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             UpdateButtonsStatus();
             if (Context.HasPatient)
             {
-                DataTable dt_PentabPIP;
+                DataTable dtPickList;
                 //
                 // We only want to pull ONE tab and not to pull
                 // all of them at once.
@@ -373,30 +373,30 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             blnDisplayPOVButton = true;
                         else
                             blnDisplayPOVButton = false;
-                        dt_PentabPIP = RemoteSession.TableFromCommand("BJPN GET PICK LIST^" + strPkLstID + "^" + Context.Patient.Ien.ToString(), "BJPNRPC");
+                        dtPickList = RemoteSession.TableFromCommand("BJPN GET PICK LIST^" + strPkLstID + "^" + Context.Patient.Ien.ToString(), "BJPNRPC");
                     }
                     else
                     {
-                        dt_PentabPIP = RemoteSession.TableFromCommand("BJPN GET PICK LIST^^" + Context.Patient.Ien.ToString(), "BJPNRPC");
+                        dtPickList = RemoteSession.TableFromCommand("BJPN GET PICK LIST^^" + Context.Patient.Ien.ToString(), "BJPNRPC");
                     }
                 }
                 else
                 {
-                    dt_PentabPIP = RemoteSession.TableFromCommand("BJPN GET PICK LIST^^" + Context.Patient.Ien.ToString(), "BJPNRPC");
+                    dtPickList = RemoteSession.TableFromCommand("BJPN GET PICK LIST^^" + Context.Patient.Ien.ToString(), "BJPNRPC");
                 }
                 // Copied before the two client-only columns are added, so PIPPLTable holds only
                 // the server's columns.
-                PIPPLTable = dt_PentabPIP.Copy();
-                dt_PentabPIP.TableName = "PickList";
+                PIPPLTable = dtPickList.Copy();
+                dtPickList.TableName = "PickList";
 
                 //
                 // Add checkbox and Laterality Column
-                dt_PentabPIP.Columns.Add("SNOMEDCTCheckbox");
-                dt_PentabPIP.Columns.Add("LATERALITY");
+                dtPickList.Columns.Add("SNOMEDCTCheckbox");
+                dtPickList.Columns.Add("LATERALITY");
 
                 // The added columns start empty. AcceptChanges leaves every row unchanged, so
                 // edits are the only changes.
-                dt_PentabPIP.AcceptChanges();
+                dtPickList.AcceptChanges();
 
                 //
                 // CREATE THE DATASET
@@ -405,7 +405,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 {
                     // First load binds the dataset once. Later loads refill the same table so the
                     // grid keeps its binding and layout.
-                    dsPickList.Tables.Add(dt_PentabPIP);
+                    dsPickList.Tables.Add(dtPickList);
                     ugdPickList.DataSource = dsPickList;
                 }
                 else
@@ -414,7 +414,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     // INSERT THE NEW DATA
                     //
                     dsPickList.Tables["PickList"].Clear();
-                    foreach (DataRow row in dt_PentabPIP.Rows)
+                    foreach (DataRow row in dtPickList.Rows)
                     {
                         // Table lookup by name falls back to a case-insensitive match, so
                         // "Picklist" finds the "PickList" table. Imported rows carry both added
@@ -465,7 +465,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             // no context is selected.
             if (Context == null)
             {
-                ; SetPIPPLEnabled(false, false);
+                SetPIPPLEnabled(false, false);
             }
             else
             {
@@ -541,7 +541,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     {
                         // Patients whose sex is not "F" get no pick lists. The grid is disabled
                         // whether or not the form is read-only.
-                        if (Context.Patient.Sex.ToUpper().ToString() != "F")
+                        if (Context.Patient.Sex.ToUpper() != "F")
                         {
                             lbPickLists.DataSource = null;
                             if (ViewOnly)
@@ -558,7 +558,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
                     if (Context != null && Context.HasPatient)
                     {
-                        if (Context.Patient.Sex.ToUpper().ToString() != "F")
+                        if (Context.Patient.Sex.ToUpper() != "F")
                         {
                             if (ViewOnly)
                             {
@@ -986,23 +986,23 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                 // "Unspecified" prefix rule.
                                 if (PIPMatch.ReplaceProblem)
                                 {
-                                    DataRow drProb1 = PIPMatch.SelectedProblem;
-                                    DataRow drProb2 = PIPMatch.ReplacementProblem;
+                                    DataRow drSelectedProb = PIPMatch.SelectedProblem;
+                                    DataRow drReplacementProb = PIPMatch.ReplacementProblem;
                                     //only add laterality if not blank
                                     sCmd = "BJPN SET PROB TO PIP^" + Context.Visit.Ien.ToString();
-                                    sCmd = sCmd + "^" + drProb2["DESC_ID"].ToString();
+                                    sCmd = sCmd + "^" + drReplacementProb["DESC_ID"].ToString();
                                     //replace
-                                    sCmd = sCmd + "^" + drProb1["PRBIEN"]?.ToString();
+                                    sCmd = sCmd + "^" + drSelectedProb["PRBIEN"]?.ToString();
                                     sCmd = sCmd + "^" + strPkLstID;
-                                    if (drProb2["INT_LATERALITY"].ToString() == "272741003|")
+                                    if (drReplacementProb["INT_LATERALITY"].ToString() == "272741003|")
                                     {
                                         sCmd = sCmd + "^";
                                     }
                                     else
                                     {
-                                        sCmd = sCmd + "^" + drProb2["INT_LATERALITY"].ToString();
+                                        sCmd = sCmd + "^" + drReplacementProb["INT_LATERALITY"].ToString();
                                     }
-                                    sCmd = sCmd + "^" + drProb1["PIPIEN"].ToString();
+                                    sCmd = sCmd + "^" + drSelectedProb["PIPIEN"].ToString();
                                 }
                                 else
                                 {
@@ -1087,11 +1087,10 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             PIPMatch.StartPosition = FormStartPosition.CenterParent;
                             if (PIPMatch.ShowDialog(this) == DialogResult.OK)
                             {
-                                DataRow PrlistPIPProb = PIPMatch.SelectedProblem;
                                 // Just Add this problem to only the Prlist
                                 if (PIPMatch.AddProblem)
                                 {
-                                    string DefaultStatus = string.Empty;
+                                    string strStatus = string.Empty;
                                     // Status rules for a new entry. An empty existing STATUS takes
                                     // the pick list DEF_STS, which may itself be empty. An empty
                                     // DEF_STS gives an empty status. Equal values keep DEF_STS.
@@ -1101,16 +1100,16 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                     {
                                         if(drProblem["DEF_STS"].ToString() == "")
                                         {
-                                            DefaultStatus = "";
+                                            strStatus = "";
                                         }
                                         else
                                         {
-                                            DefaultStatus = drProblem["DEF_STS"].ToString();
+                                            strStatus = drProblem["DEF_STS"].ToString();
                                         }
                                     }
                                     else if(drProblem["DEF_STS"].ToString() == "")
                                     {
-                                        DefaultStatus = "";
+                                        strStatus = "";
                                     }
                                     else if(drProblem["DEF_STS"].ToString() != dr["STATUS"].ToString())
                                     {
@@ -1121,23 +1120,23 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
                                         if(m_DefaultStatus.ShowDialog() == DialogResult.Yes)
                                         {
-                                            DefaultStatus = dr["STATUS"].ToString();
+                                            strStatus = dr["STATUS"].ToString();
                                         }
                                         else
                                         {
-                                            DefaultStatus = drProblem["DEF_STS"].ToString();
+                                            strStatus = drProblem["DEF_STS"].ToString();
                                         }
                                     }
                                     else
                                     {
-                                        DefaultStatus = drProblem["DEF_STS"].ToString();
+                                        strStatus = drProblem["DEF_STS"].ToString();
                                     }
                                     // PIPAdd is built with false for its last argument, and the
                                     // row, match result, laterality pair and chosen status are
                                     // loaded before it is shown.
                                     PIPAdd PIPAddSelected = new PIPAdd(PIP, RemoteSession, LocalSession, false);
                                     PIPAddSelected.StartPosition = FormStartPosition.CenterParent;
-                                    PIPAddSelected.AddPickListProblem(drProblem, dr, strLaterality, strExternalLaterality, DefaultStatus);
+                                    PIPAddSelected.AddPickListProblem(drProblem, dr, strLaterality, strExternalLaterality, strStatus);
                                     //
                                     // We added a property to say if we forced a save on the prenatal tab
                                     // take a look to see if the property is set and if so we want to force
@@ -1194,21 +1193,21 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         {
                             // Same status rules as the multi-match path, used when the server
                             // returned at most one candidate.
-                            string DefaultStatus = string.Empty;
+                            string strStatus = string.Empty;
                             if(dr["STATUS"].ToString() == "")
                             {
                                 if(drProblem["DEF_STS"].ToString() == "")
                                 {
-                                    DefaultStatus = "";
+                                    strStatus = "";
                                 }
                                 else
                                 {
-                                    DefaultStatus = drProblem["DEF_STS"].ToString();
+                                    strStatus = drProblem["DEF_STS"].ToString();
                                 }
                             }
                             else if(drProblem["DEF_STS"].ToString() == "")
                             {
-                                DefaultStatus = "";
+                                strStatus = "";
                             }
                             else if(drProblem["DEF_STS"].ToString() != dr["STATUS"].ToString())
                             {
@@ -1217,20 +1216,20 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
                                 if(m_DefaultStatus.ShowDialog() == DialogResult.Yes)
                                 {
-                                    DefaultStatus = dr["STATUS"].ToString();
+                                    strStatus = dr["STATUS"].ToString();
                                 }
                                 else
                                 {
-                                    DefaultStatus = drProblem["DEF_STS"].ToString();
+                                    strStatus = drProblem["DEF_STS"].ToString();
                                 }
                             }
                             else
                             {
-                                DefaultStatus = drProblem["DEF_STS"].ToString();
+                                strStatus = drProblem["DEF_STS"].ToString();
                             }
                             PIPAdd PIPAddSelected = new PIPAdd(PIP, RemoteSession, LocalSession, false);
                             PIPAddSelected.StartPosition = FormStartPosition.CenterParent;
-                            PIPAddSelected.AddPickListProblem(drProblem, dr, strLaterality, strExternalLaterality, DefaultStatus);
+                            PIPAddSelected.AddPickListProblem(drProblem, dr, strLaterality, strExternalLaterality, strStatus);
                             if (!PIPAddSelected.IsDisposed)
                             {
                                 PIPAddSelected.ShowDialog();
@@ -1355,7 +1354,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     if (e.Cell.Column.Key == "SNOMEDCTCheckbox")
                     {
                         // Only one checkbox may be selected...
-                        if (e.Cell.Text.ToString() == "Y")
+                        if (e.Cell.Text == "Y")
                         {
                             lblWarning.Visible = true;
                             e.Cell.Row.Cells["SNOMEDCTCheckbox"].Value = "N";
@@ -1376,7 +1375,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             // value is chosen or the row is unchecked.
             if (e.Cell.Column.Key == "LATERALITY")
             {
-                if (e.Cell.Text.ToString() != "")
+                if (e.Cell.Text != "")
                 {
                     //Set checkbox to checked if it is not already
                     if (e.Cell.Row.Cells["SNOMEDCTCheckbox"].Value.ToString() != "Y")
@@ -1434,7 +1433,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     if (e.Cell.Column.Key == "SNOMEDCTCheckbox")
                     {
                         // Only one checkbox may be selected...
-                        if (e.Cell.Text.ToString() == "Y")
+                        if (e.Cell.Text == "Y")
                         {
                             lblWarning.Visible = true;
                             e.Cell.Row.Cells["SNOMEDCTCheckbox"].Value = "N";
@@ -1451,7 +1450,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             if (e.Cell.Column.Key == "SNOMEDCTCheckbox")
             {
-                if (e.Cell.Text.ToString() == "Y")
+                if (e.Cell.Text == "Y")
                 {
                     // A checked row that prompts for laterality is clean only once a laterality is
                     // set. Until then it is dirty. Rows that don't prompt are clean as soon as
@@ -1597,14 +1596,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             strToolTipMsg = string.Empty;
             strToolTipTitle = string.Empty;
 
-            string prefTerm = string.Empty;
-            string strLaterality = string.Empty;
-            string strExternalLaterality = string.Empty;
-            DataColumn[] parkeys = new DataColumn[1];
-
             UltraGridCell oCell = (UltraGridCell)oObject;
 
-            if (oCell.Column.Key.ToString() == "SNOMED_TERM" || oCell.Column.Key.ToString() == "SNOMEDCTCheckbox")
+            if (oCell.Column.Key == "SNOMED_TERM" || oCell.Column.Key == "SNOMEDCTCheckbox")
             {
                 string freq = UGCToStr(oCell.Row, "FREQ");
                 string icd = UGCToStr(oCell.Row, "ICD");
@@ -1619,7 +1613,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
 
             // On other columns only rows already on the PIP get a message. For the rest both
             // strings stay empty, which clears the tip.
-            if (oCell.Column.Key.ToString() != "SNOMED_TERM" && oCell.Column.Key.ToString() != "SNOMEDCTCheckbox")
+            if (oCell.Column.Key != "SNOMED_TERM" && oCell.Column.Key != "SNOMEDCTCheckbox")
             {
                 string PIPStatus = UGCToStr(oCell.Row, "PIP");
                 if (PIPStatus == "On PIP")
@@ -1747,8 +1741,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             break;
                     }
 
-					string defaultIPLStatus = string.Empty;
-					defaultIPLStatus = drPrb["DEF_STS"].ToString();
+					string defaultIPLStatus = drPrb["DEF_STS"].ToString();
 
 					SNOMEDCode = drPrb["CONCEPT_ID"].ToString();
 					SNOMEDDescription = drPrb["SNOMED_TERM"].ToString();

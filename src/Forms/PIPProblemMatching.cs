@@ -143,9 +143,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     // Only the second piece is shown: DESC_TERM "Otitis media" with "X|Left" gives
                     // "Otitis media, Left".
                     string[] strLateralityParts = strExtendedLaterality.Split('|');
-                    if (strLateralityParts[1].ToString() != "")
+                    if (strLateralityParts[1] != "")
                     {
-                        strLaterality = ", " + strLateralityParts[1].ToString();
+                        strLaterality = ", " + strLateralityParts[1];
                     }
                 }
                 _strAddDescription = strAddDescription + strLaterality;
@@ -195,9 +195,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                     if (strMatchExtendedLaterality != "")
                     {
                         string[] strMatchLateralityParts = strMatchExtendedLaterality.Split('|');
-                        if (strMatchLateralityParts[1].ToString() != "")
+                        if (strMatchLateralityParts[1] != "")
                         {
-                            strMatchLaterality = ", " + strMatchLateralityParts[1].ToString();
+                            strMatchLaterality = ", " + strMatchLateralityParts[1];
                         }
                     }
                     string strEditDescription = strMatchDescription + strMatchLaterality;
@@ -213,7 +213,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                                 blnAddIPLProblem1 = true;
                                 // A lateralized requested term replaces the match. The Edit flag
                                 // is cleared so the handler sets ReplaceProblem.
-                                if (blnChangingLaterality == true)
+                                if (blnChangingLaterality)
                                 {
                                     radOption1.Text = "Replace '" + strProviderNarrative + "' (existing IPL entry) with '"
                                                 + _strAddDescription + "' and add as new PIP problem.";
@@ -228,7 +228,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             else
                             {
                                 blnAddIPLProblem1 = false;
-                                if (blnChangingLaterality == true)
+                                if (blnChangingLaterality)
                                 {
                                     radOption1.Text = "Replace existing IPL/PIP problem '" + strProviderNarrative + "' with '"
                                                 + _strAddDescription + "' and edit";
@@ -247,7 +247,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             {
                                 upOption2.Visible = true;
                                 blnAddIPLProblem2 = true;
-                                if (blnChangingLaterality == true)
+                                if (blnChangingLaterality)
                                 {
                                     radOption2.Text = "Replace '" + strProviderNarrative + "' (existing IPL entry) with '"
                                                 + _strAddDescription + "' and add as new PIP problem.";
@@ -263,7 +263,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             {
                                 upOption2.Visible = true;
                                 blnAddIPLProblem2 = false;
-                                if (blnChangingLaterality == true)
+                                if (blnChangingLaterality)
                                 {
                                     radOption2.Text = "Replace existing IPL/PIP problem '" + strProviderNarrative + "' with '"
                                                 + _strAddDescription + "' and edit";
@@ -282,7 +282,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             {
                                 upOption3.Visible = true;
                                 blnAddIPLProblem3 = true;
-                                if (blnChangingLaterality == true)
+                                if (blnChangingLaterality)
                                 {
                                     radOption3.Text = "Replace '" + strProviderNarrative + "' (existing IPL entry) with '"
                                                 + _strAddDescription + "' and add as new PIP problem.";
@@ -298,7 +298,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                             {
                                 upOption3.Visible = true;
                                 blnAddIPLProblem3 = false;
-                                if (blnChangingLaterality == true)
+                                if (blnChangingLaterality)
                                 {
                                     radOption3.Text = "Replace existing IPL/PIP problem '" + strProviderNarrative + "' with '"
                                                 + _strAddDescription + "' and edit";
@@ -390,9 +390,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 // Order matters: the requested row must be moved to ReplacementProblem before
                 // SelectedProblem is overwritten with the matched row.
                 this.ReplaceProblem = true;
-                DataRow editRow = (DataRow)radOption1.Tag;
+                DataRow matchedRow = (DataRow)radOption1.Tag;
                 this.ReplacementProblem = this.SelectedProblem;
-                this.SelectedProblem = editRow;
+                this.SelectedProblem = matchedRow;
             }
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -424,9 +424,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             else
             {
                 this.ReplaceProblem = true;
-                DataRow editRow = (DataRow)radOption2.Tag;
+                DataRow matchedRow = (DataRow)radOption2.Tag;
                 this.ReplacementProblem = this.SelectedProblem;
-                this.SelectedProblem = editRow;
+                this.SelectedProblem = matchedRow;
             }
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -458,9 +458,9 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             else
             {
                 this.ReplaceProblem = true;
-                DataRow editRow = (DataRow)radOption3.Tag;
+                DataRow matchedRow = (DataRow)radOption3.Tag;
                 this.ReplacementProblem = this.SelectedProblem;
-                this.SelectedProblem = editRow;
+                this.SelectedProblem = matchedRow;
             }
             this.DialogResult = DialogResult.OK;
             this.Close();

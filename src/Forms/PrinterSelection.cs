@@ -22,7 +22,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         private RichTextBoxPrintCtrl.RichTextBoxPrintCtrl _rtbpTextView;
         private string _PIPIEN = string.Empty;
         private DataSet dsPrinterSelection = new DataSet();
-        private int intCheckPrint;
+        private int intNextChar;
         private int intCurrentPage;
         private DateTime dtLocalPrevClick = DateTime.Now;
         private DateTime dtRemotePrevClick = DateTime.Now;
@@ -134,7 +134,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                         udlgPrintPreviewText.Document.DefaultPageSettings.Landscape = false;
                         // nudCopies is limited to 1-99, so the cast to short cannot overflow.
                         udlgPrintPreviewText.Document.DefaultPageSettings.PrinterSettings.Copies = (short) nudCopies.Value;
-                        udlgPrintPreviewText.Document = (PrintDocument) udocPrintText;
+                        udlgPrintPreviewText.Document = udocPrintText;
                         udlgPrintPreviewText.ShowDialog();
                     }
                     catch
@@ -205,22 +205,22 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
                 string strDefault = dr["IEN_NAME"].ToString();
                 if (strDefault.StartsWith("WIN;"))
                 {
-                    string strWIN = strDefault.Replace("WIN;", "");
-                    cbLocalPrinters.SelectedText = strWIN;
+                    string strLocalPrinter = strDefault.Replace("WIN;", "");
+                    cbLocalPrinters.SelectedText = strLocalPrinter;
                 }
                 else
                 {
-                    DataTable dtRemote2 = dtRemote.Copy();
-                    dtRemote2.DefaultView.RowFilter = "IEN_NAME = '" + strDefault.Replace("'", "''") + "'";
-                    DataTable dtDefault = dtRemote2.DefaultView.ToTable();
+                    DataTable dtRemoteCopy = dtRemote.Copy();
+                    dtRemoteCopy.DefaultView.RowFilter = "IEN_NAME = '" + strDefault.Replace("'", "''") + "'";
+                    DataTable dtDefault = dtRemoteCopy.DefaultView.ToTable();
                     // If the saved remote default is no longer in the list, nothing is
                     // preselected.
                     if (dtDefault.Rows.Count == 0)
                     {
                         return;
                     }
-                    DataRow dr2 = dtDefault.Rows[0];
-                    cbRemotePrinters.SelectedText = dr2["DISPLAY_NAME"].ToString();
+                    DataRow drDefault = dtDefault.Rows[0];
+                    cbRemotePrinters.SelectedText = drDefault["DISPLAY_NAME"].ToString();
                 }
             }
         }
@@ -244,7 +244,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         /// </summary>
         private void udocPrintText_BeginPrint(object sender, PrintEventArgs e)
         {
-            intCheckPrint = 0;
+            intNextChar = 0;
             intCurrentPage = 0;
             udocPrintText.Header.TextLeft = "Problem Detail";
             // Context is null without a LocalSession, so local printing requires a session with a
@@ -259,11 +259,11 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             bool range = e.PageSettings.PrinterSettings.PrintRange == PrintRange.SomePages;
             // Print returns the character offset where the next page must begin. The loop ends
             // once that offset reaches TextLength.
-            intCheckPrint = rtbpTextView.Print(intCheckPrint, rtbpTextView.TextLength, e, false);
+            intNextChar = rtbpTextView.Print(intNextChar, rtbpTextView.TextLength, e, false);
             udocPrintText.Footer.TextRight = "Page " + intCurrentPage;
             // With a page range, output also stops after ToPage even if text remains. For example,
             // FromPage 2 and ToPage 3 gives two pages, numbered 2 and 3.
-            if (intCheckPrint < rtbpTextView.TextLength &&
+            if (intNextChar < rtbpTextView.TextLength &&
                 (!range || (intCurrentPage < e.PageSettings.PrinterSettings.ToPage)))
                 e.HasMorePages = true;
             else
@@ -277,7 +277,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         }
 
         /// <summary>
-        /// Pages before FromPage are walked through here so intCheckPrint reaches the text of the
+        /// Pages before FromPage are walked through here so intNextChar reaches the text of the
         /// first requested page and intCurrentPage counts the skipped pages. Without this, a "pages
         /// 3-5" print would start at the top of the text and be numbered from 1.
         /// </summary>
@@ -287,8 +287,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             intCurrentPage++;
             while (range && intCurrentPage < e.PageSettings.PrinterSettings.FromPage)
             {
-                PrintPageEventArgs e2 = new PrintPageEventArgs(e.Graphics, e.RectInsideMargins, e.RectInsideBorders, e.PageSettings);
-                intCheckPrint = rtbpTextView.Print(intCheckPrint, rtbpTextView.TextLength, e2, true);
+                PrintPageEventArgs eSkippedPage = new PrintPageEventArgs(e.Graphics, e.RectInsideMargins, e.RectInsideBorders, e.PageSettings);
+                intNextChar = rtbpTextView.Print(intNextChar, rtbpTextView.TextLength, eSkippedPage, true);
                 intCurrentPage++;
             }
         }
@@ -314,8 +314,8 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
             dlgPrintText.PrinterSettings.ToPage = 1;
             dlgPrintText.PrinterSettings.PrintRange = PrintRange.AllPages;
 
-            PrintDocument pd2 = new PrintDocument();
-            dlgPrintText.PrinterSettings.PrinterName = pd2.PrinterSettings.PrinterName;
+            PrintDocument pdDefault = new PrintDocument();
+            dlgPrintText.PrinterSettings.PrinterName = pdDefault.PrinterSettings.PrinterName;
         }
 
         private void cbLocalPrinters_MouseClick(object sender, MouseEventArgs e)

@@ -7,6 +7,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using System.ComponentModel;
 using System.Drawing;
+using GalvoZa.Xo.Components.PrenatalProblemList;
 
 namespace GalvoZa.SNOMEDCTSearch
 {
@@ -316,7 +317,7 @@ namespace GalvoZa.SNOMEDCTSearch
 								string[] aryLockedSelectedSubset = strSelectedSubset.Split(':');
 								strSelectedSubset = aryLockedSelectedSubset[0];
 								// Lock the selection if set
-								if (aryLockedSelectedSubset[1].ToString() == "1")
+								if (aryLockedSelectedSubset[1] == "1")
 									alLocked.Add(strSelectedSubset);
 							}
 							string strSubsetItem = string.Empty;
@@ -439,7 +440,7 @@ namespace GalvoZa.SNOMEDCTSearch
                 // The ICD9 cell can carry several codes joined by char 28. Turning them into
                 // newlines lets the multi-line cells show one code per line, e.g. "A" + char 28 +
                 // "B" becomes "A\nB".
-                drwData["ICD9"] = strCodes.Replace(((char)28).ToString(), ('\n').ToString());
+                drwData["ICD9"] = strCodes.Replace(Constants.FileSeparatorText, "\n");
             }
             dtbAllData.AcceptChanges();
 
@@ -471,31 +472,31 @@ namespace GalvoZa.SNOMEDCTSearch
             // with fewer than five fields throws IndexOutOfRangeException here.
             foreach (DataRow drwSourceRow in dtbAllData.Rows)
             {
-                string strCodes = drwSourceRow["RELATIONS"].ToString();
-                if (strCodes != "")
+                string strRelations = drwSourceRow["RELATIONS"].ToString();
+                if (strRelations != "")
                 {
-                    string[] arrUniqueCodeSplit = strCodes.Split((char)28);
+                    string[] arrUniqueCodeSplit = strRelations.Split(Constants.FileSeparatorChar);
                     foreach (string strDelimitedCodeList in arrUniqueCodeSplit)
                     {
-                        string[] arrCodeList = strDelimitedCodeList.Split((char)29);
+                        string[] arrCodeList = strDelimitedCodeList.Split(Constants.GroupSeparatorChar);
                         DataRow drwRelationData = dtbRelationData.NewRow();
                         drwRelationData["CONCID"] = drwSourceRow["CONCID"].ToString();
-                        drwRelationData["RETURNCONCID"] = arrCodeList[1].ToString();
-                        drwRelationData["DESC_ID"] = arrCodeList[2].ToString();
-                        drwRelationData["TERM"] = arrCodeList[3].ToString();
-                        drwRelationData["ICD9"] = arrCodeList[4].ToString();
+                        drwRelationData["RETURNCONCID"] = arrCodeList[1];
+                        drwRelationData["DESC_ID"] = arrCodeList[2];
+                        drwRelationData["TERM"] = arrCodeList[3];
+                        drwRelationData["ICD9"] = arrCodeList[4];
                         // Replace occurences of unique character within the ICD 9 Field with '\n'
                         string strICD9 = drwRelationData["ICD9"].ToString();
-                        drwRelationData["ICD9"] = strICD9.Replace(((char)26).ToString(), ('\n').ToString());
+                        drwRelationData["ICD9"] = strICD9.Replace(((char)26).ToString(), "\n");
                         
                         // "P" and "C" match in any case. Any other type text is shown exactly as
                         // received.
-                        if (arrCodeList[0].ToUpper().ToString() == "P")
+                        if (arrCodeList[0].ToUpper() == "P")
                             drwRelationData["RELATION"] = "Parent (IsA)";
-                        else if (arrCodeList[0].ToUpper().ToString() == "C")
+                        else if (arrCodeList[0].ToUpper() == "C")
                             drwRelationData["RELATION"] = "Child";
                         else
-                            drwRelationData["RELATION"] = arrCodeList[0].ToString();
+                            drwRelationData["RELATION"] = arrCodeList[0];
                         dtbRelationData.Rows.Add(drwRelationData);
                         dtbRelationData.AcceptChanges();
                     }
@@ -593,7 +594,7 @@ namespace GalvoZa.SNOMEDCTSearch
                 {
                     // If the SUBSETS column is absent, UGCToStr shows a message and returns an
                     // empty string, which leaves every row hidden.
-                    string[] arrCode = UGCToStr(ugrTerm, "SUBSETS").Split((char)28);
+                    string[] arrCode = UGCToStr(ugrTerm, "SUBSETS").Split(Constants.FileSeparatorChar);
                     foreach (string strCode in arrCode)
                     {
                         if (strCode != "")
@@ -648,7 +649,7 @@ namespace GalvoZa.SNOMEDCTSearch
                 }
 
                 this.ubtnSelect.Focus();
-                // Closing goes through DTableLookup_FormClosing, which cancels once when Tag is
+                // Closing goes through ICD9ToSNOMEDCTLookup_FormClosing, which cancels once when Tag is
                 // "Locked".
                 this.Close();
             }
@@ -720,18 +721,16 @@ namespace GalvoZa.SNOMEDCTSearch
                     // so it must be set on every returned table.
                     DTbl.TableName = strTableName;
                 }
-                catch (System.InvalidOperationException ioe)
+                catch (System.InvalidOperationException)
                 {
-                    ioe.GetType();
                     if (MessageBox.Show("It appears that the network connection to the server has been broken.",
                         "ICD 9 To SNOMED Lookup network connection to server broken", MessageBoxButtons.OK, MessageBoxIcon.Stop)
                         == DialogResult.OK)
                         Environment.Exit(1);
                     DTbl = RPMSDataTable(strSQL, strTableName);
                 }
-                catch (System.IO.IOException iex)
+                catch (System.IO.IOException)
                 {
-                    iex.GetType();
                     if (MessageBox.Show("It appears that the network connection to the server has been broken.",
                         "ICD 9 To SNOMED Lookup network connection to server broken", MessageBoxButtons.OK, MessageBoxIcon.Stop)
                         == DialogResult.OK)
@@ -935,7 +934,7 @@ namespace GalvoZa.SNOMEDCTSearch
         // / </summary>
         // / <param name="sender"></param>
         // / <param name="e"></param>
-        private void DTableLookup_FormClosing(object sender, FormClosingEventArgs e)
+        private void ICD9ToSNOMEDCTLookup_FormClosing(object sender, FormClosingEventArgs e)
         {
             // "Locked" blocks a single close. The tag is then cleared, so the next close attempt
             // goes through.
@@ -971,19 +970,19 @@ namespace GalvoZa.SNOMEDCTSearch
         {
             // Collapsed, the header moves to the right edge with vertical bold text so the narrow
             // strip still shows the "Subset" label. Expanding restores the default header.
-            UltraExpandableGroupBox temp = (UltraExpandableGroupBox)sender;
+            UltraExpandableGroupBox groupBox = (UltraExpandableGroupBox)sender;
 
-            if (temp.Expanded == true)
+            if (groupBox.Expanded == true)
             {
-                temp.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.Default;
-                temp.VerticalTextOrientation = Infragistics.Win.Misc.GroupBoxVerticalTextOrientation.Default;
-                temp.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular);
+                groupBox.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.Default;
+                groupBox.VerticalTextOrientation = Infragistics.Win.Misc.GroupBoxVerticalTextOrientation.Default;
+                groupBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular);
             }
             else
             {
-                temp.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.RightInsideBorder;
-                temp.VerticalTextOrientation = Infragistics.Win.Misc.GroupBoxVerticalTextOrientation.VerticalFacingInward;
-                temp.Font = new Font("Microsoft Sans Serif", 10.25F, FontStyle.Bold);
+                groupBox.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.RightInsideBorder;
+                groupBox.VerticalTextOrientation = Infragistics.Win.Misc.GroupBoxVerticalTextOrientation.VerticalFacingInward;
+                groupBox.Font = new Font("Microsoft Sans Serif", 10.25F, FontStyle.Bold);
             }
         }
 
@@ -1310,7 +1309,7 @@ namespace GalvoZa.SNOMEDCTSearch
             this.MinimizeBox = false;
             this.Name = "ICD9ToSNOMEDCTLookup";
             this.Text = "ICD 9 To SNOMED CT Lookup";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DTableLookup_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ICD9ToSNOMEDCTLookup_FormClosing);
             this.Load += new System.EventHandler(this.ICD9ToSNOMEDCTLookup_Load);
             this.pnlSNOMEDResults.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ugdSNOMEDResults)).EndInit();

@@ -53,20 +53,20 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.VueCentric.Rpc
 
         public string EndCallString(IAsyncResult result)
         {
-            var async = result as IRpcAsyncResult<string>;
-            if (async == null) throw new ArgumentException("Invalid type was received for result", "result");
+            var asyncResult = result as IRpcAsyncResult<string>;
+            if (asyncResult == null) throw new ArgumentException("Invalid type was received for result", "result");
             // Blocks the caller until the call completes if it has not already.
             if (!result.IsCompleted) result.AsyncWaitHandle.WaitOne();
 
-            return async.Data;
+            return asyncResult.Data;
         }
 
         public IList<string> CallList(string rpc, params object[] args)
         {
             EnsureSession();
 
-            var range = (string) Session.CallRPCList(rpc, args);
-            return GetList(range);
+            var commaText = (string) Session.CallRPCList(rpc, args);
+            return GetList(commaText);
         }
 
         /// <summary>
@@ -74,10 +74,10 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.VueCentric.Rpc
         /// </summary>
         private IList<string> GetList(string data)
         {
-            var splitter = new ArrayList();
-            Utility.CommaTextToList(data, splitter);
+            var items = new ArrayList();
+            Utility.CommaTextToList(data, items);
 
-            return (string[]) splitter.ToArray(typeof (string));
+            return (string[]) items.ToArray(typeof (string));
         }
 
         public int CallListAsync(Action<int, IList<string>> callback, string rpc, params object[] args)
@@ -97,11 +97,11 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.VueCentric.Rpc
 
         public IList<string> EndCallList(IAsyncResult result)
         {
-            var async = result as IRpcAsyncResult<IList<string>>;
-            if (async == null) throw new ArgumentException("Invalid type was received for result", "result");
+            var asyncResult = result as IRpcAsyncResult<IList<string>>;
+            if (asyncResult == null) throw new ArgumentException("Invalid type was received for result", "result");
             if (!result.IsCompleted) result.AsyncWaitHandle.WaitOne();
 
-            return async.Data;
+            return asyncResult.Data;
         }
 
         #endregion
