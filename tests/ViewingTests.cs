@@ -308,7 +308,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Tests
         {
             host.Grid().Refresh();
             Ui.Pump();
-            return Ui.Get<PIPGridRowExpanded>(host.Component, "PGERending");
+            return Ui.Get<PIPGridRowExpanded>(host.Component, "PGERendering");
         }
 
         static string Tab(PIPGridRowExpanded notes) => Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(notes, "utcMain").Tabs["Main"].Text;

@@ -17,7 +17,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         void SetPGE()
         {
             PGE = new PIPGridRowExpanded(this);
-            PGERending = new PIPGridRowExpanded(this);
+            PGERendering = new PIPGridRowExpanded(this);
         }
 
         string AppVersion()

@@ -34,7 +34,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         void GetPIP()
         {
             ucceGridExpanded.EditingControl = PGE;
-            ucceGridExpanded.RenderingControl = PGERending;
+            ucceGridExpanded.RenderingControl = PGERendering;
             try
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;

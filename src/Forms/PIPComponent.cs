@@ -88,7 +88,7 @@ namespace GalvoZa.Xo.Components.PrenatalProblemList.Forms
         private string PatientIEN { get; set; } = string.Empty;
         private string VisitIEN { get; set; } = string.Empty;
         PIPGridRowExpanded PGE = null;
-        PIPGridRowExpanded PGERending = null;
+        PIPGridRowExpanded PGERendering = null;
         /// <summary>
         /// The map is static but is reassigned by each constructor. All instances share it, and it
         /// maps toolbar tool keys to grid column keys.
